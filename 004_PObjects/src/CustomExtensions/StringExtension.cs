@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using PObjects.DataSet1;
+
+namespace CustomExtensions
+{
+    public static class StringExtension
+    {
+        /// <summary>
+        /// Mетод расширения строки выдает все строки, которые не отклонены
+        /// </summary>
+        /// <param name="table">Расширяем таблицу </param>
+        /// <returns>Все не отказанные строки</returns>
+        public static IEnumerable<OR_DOCUMENTRow> GetRows_NotRejected(this OR_DOCUMENTDataTable table)
+        {
+            List<OR_DOCUMENTRow> mylist = new List<OR_DOCUMENTRow>();
+            foreach (OR_DOCUMENTRow row in table.Rows)
+            {
+                // A row whose related GR_DECISION_TYPE row is null or has a null dev_code throws
+                // here instead of being skipped; the comparison with "NotAccepted" is ordinal and
+                // case-sensitive.
+                if (!row.GR_DECISION_TYPERow.dev_code.Equals("NotAccepted")) { mylist.Add(row); }
+            }
+            // The result is a list built in full on each call, so later changes to the table do
+            // not affect it.
+            return mylist;
+        }
+    }
+}

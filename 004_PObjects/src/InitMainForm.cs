@@ -1,0 +1,10 @@
+using log4net;
+
+namespace PObjects
+{
+    class InitMainForm
+    {
+        public void InitForm() {
+        }
+    }
+}

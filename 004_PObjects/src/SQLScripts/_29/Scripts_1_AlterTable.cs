@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+
+namespace PObjects.SQLScripts._29
+{
+    class Scripts_1_AlterTable
+    {
+        /// <summary>
+        /// Widens text columns to 2000 characters and moves numeric columns to DECIMAL(32,2). The
+        /// same text columns are widened in CP_ASSETS_OBJECT and OR_DOCUMENT_LIST so values copied
+        /// between them fit.
+        /// </summary>
+        public static List<String> getScripts()
+        {
+            List<string> scripts = new List<string>();
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_NAME] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_NOTE] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_USAGES] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASC_SUB] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_PASS_SUB] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPACA_CAD_SUB] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_AVTO] NVARCHAR(2000);");
+
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_NAME] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_NOTE] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_USAGES] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASC_SUB] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_PASS_SUB] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPACA_CAD_SUB] NVARCHAR(2000);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_AVTO] NVARCHAR(2000);");
+
+            // From here on, numeric columns keep two decimal places. This runs after the unit
+            // conversions, which can multiply values by up to 1,000,000.
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_SQUARE] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPCST_AMOUNT_1] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPCST_AMOUNT_2] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPOEF_VALUE_IZ] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPOEF_VALUE_PR] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPOEF_VALUE_OB] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_SQUARE_P] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_SQUARE_V] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_PART] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_SQUARE_BUILDING] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_TAX_AMOUNT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_SQUARE_H] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_ASSETS_OBJECT] ALTER COLUMN [CPASO_CADASTRE_AMOUNT] DECIMAL(32,2);");
+
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [CPSUR_CAPITAL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [CPSUR_FACE] DECIMAL(32,2);");
+            // CPSUR_NUMBER is the only column given six decimal places. The same choice is
+            // repeated in CP_SUBJECT_CHANGE.
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [CPSUR_NUMBER] DECIMAL(32,6);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_OST] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_OST_PR] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_OST_NEPR] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_OST_OBJ] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_NEZAV] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_NEMAT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_FIN] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_FIN_AKC] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_CLEAR_ACT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [CPWKN_NUMBER] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [CPLND_SQUARE] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [ORDOC_COST_FULL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [ORDOC_COST_OST] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_DOHOD] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_SELL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_CLEAR_PRIB] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT] ALTER COLUMN [EABAL_PRIB_BUDG] DECIMAL(32,2);");
+
+            // CP_SUBJECT_CHANGE receives the same column list and types as CP_SUBJECT. The two
+            // lists must be kept identical.
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [CPSUR_CAPITAL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [CPSUR_FACE] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [CPSUR_NUMBER] DECIMAL(32,6);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_OST] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_OST_PR] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_OST_NEPR] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_OST_OBJ] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_NEZAV] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_NEMAT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_FIN] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_FIN_AKC] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_CLEAR_ACT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [CPWKN_NUMBER] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [CPLND_SQUARE] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [ORDOC_COST_FULL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [ORDOC_COST_OST] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_DOHOD] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_SELL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_CLEAR_PRIB] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [CP_SUBJECT_CHANGE] ALTER COLUMN [EABAL_PRIB_BUDG] DECIMAL(32,2);");
+
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT] ALTER COLUMN [ORDOC_COST_FULL] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT] ALTER COLUMN [ORDOC_COST_OST] DECIMAL(32,2);");
+
+            // The OR_DOCUMENT_LIST list is shorter than the CP_ASSETS_OBJECT list above. It leaves
+            // out CPCST_AMOUNT_2 and CPOEF_VALUE_IZ.
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_SQUARE] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPCST_AMOUNT_1] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPOEF_VALUE_PR] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPOEF_VALUE_OB] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_SQUARE_P] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_SQUARE_V] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_CADASTRE_AMOUNT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_PART] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_SQUARE_BUILDING] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_TAX_AMOUNT] DECIMAL(32,2);");
+            scripts.Add(@"ALTER TABLE [OR_DOCUMENT_LIST] ALTER COLUMN [CPASO_SQUARE_H] DECIMAL(32,2);");
+    
+            return scripts;
+        }
+    }
+}
