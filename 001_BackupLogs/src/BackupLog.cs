@@ -223,7 +223,7 @@ namespace BackupLogs
                         + "\r\n\tBytesTransferred: {1}"
                         + "\r\n\tTotalBytesToTransfer: {2}", e.EventType, e.BytesTransferred, e.TotalBytesToTransfer));
                     break;
-                case ZipProgressEventType.Saving_AfterSaveEntry:
+                case ZipProgressEventType.Saving_AfterWriteEntry:
                     doMessage(String.Format("method: zip_SaveProgress; EventType: {0}"
                         + "\r\n\tEntriesSaved: {1}"
                         + "\r\n\tEntriesTotal: {2}"

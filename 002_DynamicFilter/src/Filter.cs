@@ -1,6 +1,8 @@
 using System.Windows.Forms;
 using DynamicFilter.Items;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 
 namespace DynamicFilter
 {
@@ -35,12 +37,16 @@ namespace DynamicFilter
 
         public Filter Copy()
         {
-            return new Filter();
+            Filter filter = new Filter();
+            filter.IDFilter = IDFilter;
+            filter.parameters.AddRange(parameters);
+            return filter;
         }
 
         public void Load(string fullPthFileName)
         {
-
+            using (StreamReader reader = new StreamReader(fullPthFileName))
+                parameters = (List<FilterParam>)new XmlSerializer(typeof(List<FilterParam>)).Deserialize(reader);
         }
 
         public bool SaveDB(string value)
@@ -55,7 +61,8 @@ namespace DynamicFilter
 
         public void Save(string fullPthFileName)
         {
-
+            using (StreamWriter writer = new StreamWriter(fullPthFileName))
+                new XmlSerializer(typeof(List<FilterParam>)).Serialize(writer, parameters);
         }
 
         public string getfilter()

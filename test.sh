@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the solution and runs the tests under Mono (in Xvfb, for the tests that open windows).
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build PObjects.sln -nologo -v q
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+results=$(mktemp -d)
+export MONO_IOMAP=all
+status=0
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    tests/PObjects.Tests/bin/Debug/net48/PObjects.Tests.dll -xml "$results/results.xml" "$@" || status=$?
+python3 - "$results/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find("assembly")
+print("%s passed, %s failed, %s skipped" % (a.get("passed"), int(a.get("failed")) + int(a.get("errors")), a.get("skipped")))
+PY
+exit $status
