@@ -36,6 +36,7 @@ namespace PObjects
   public enum TypeObject
   {
     Assets,
-    DocumentList
+    DocumentList,
+    None
   }
 }

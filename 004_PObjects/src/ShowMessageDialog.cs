@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PObjects.Logging;
+using Logging;
 
 namespace PObjects
 {

@@ -1,6 +1,6 @@
 namespace PObjects.Actions
 {
-    using Logging;
+    using global::Logging;
     using System;
     using System.Data;
     using System.IO;
