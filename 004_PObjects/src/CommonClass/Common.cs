@@ -22,7 +22,7 @@ namespace PObjects.CommonClass
         /// <summary>
         /// Версия приложения
         /// </summary>
-        public static string verProduct;
+        public static string verProduct = System.Windows.Forms.Application.ProductVersion;
         
         /// <summary>
         /// Переменная, определяющая было ли произведено обновление, при котором ручная установка обязательна
