@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
-using appRes;
 
 namespace PObjects.Reports
 {
@@ -103,7 +102,7 @@ namespace PObjects.Reports
 
             // Each Range is a COM reference. Releasing it promptly keeps the Excel process from
             // lingering after Dispose.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             //Идентификатор заявления
             idxRow++;
@@ -214,7 +213,7 @@ namespace PObjects.Reports
             rg.Font.Size = 13;
             rg.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
             rg.set_Value(Type.Missing, text);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
         }
 
         /// <summary>
@@ -254,7 +253,7 @@ namespace PObjects.Reports
             nameColumn.Font.Bold = true;
             nameColumn.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
             nameColumn.Cells.VerticalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(nameColumn);
+            ComObjects.Release(nameColumn);
         }
 
         /// <summary>
@@ -292,7 +291,7 @@ namespace PObjects.Reports
             nameColumn.Font.Bold = true;
             nameColumn.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
             nameColumn.Cells.VerticalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(nameColumn);
+            ComObjects.Release(nameColumn);
         }
 
         /// <summary>
@@ -308,22 +307,22 @@ namespace PObjects.Reports
             rg.set_Value(Type.Missing, "ИТОГО:");
             rg.Font.Bold = true;
             rg.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlRight;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             rg = sheet.Cells[idxRow, 2] as Microsoft.Office.Interop.Excel.Range;
             rg.Formula = string.Format("=COUNTA(B{0}:B{1})", idxRow_Start, idxRow - 1);
             rg.Font.Bold = true;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             rg = sheet.Cells[idxRow, 15] as Microsoft.Office.Interop.Excel.Range;
             rg.Formula = string.Format("=SUM(O{0}:O{1})", idxRow_Start, idxRow - 1);
             rg.Font.Bold = true;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             rg = sheet.Cells[idxRow, 16] as Microsoft.Office.Interop.Excel.Range;
             rg.Formula = string.Format("=SUM(P{0}:P{1})", idxRow_Start, idxRow - 1);
             rg.Font.Bold = true;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
         }
 
         /// <summary>
@@ -337,31 +336,31 @@ namespace PObjects.Reports
             rg = sheet.Cells[idxRow, "B"] as Microsoft.Office.Interop.Excel.Range;
             rg.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlRight;
             rg.set_Value(Type.Missing, text);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             rg = sheet.Cells[idxRow, "C"] as Microsoft.Office.Interop.Excel.Range;
             rg.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlRight;
             rg.set_Value(Type.Missing, "__________________");
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             // D and E are merged so the long name line and its caption span both columns.
             rg = sheet.Range["D" + idxRow, "E" + idxRow];
             rg.Merge(Type.Missing);
             rg.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlLeft;
             rg.set_Value(Type.Missing, "____________________________________________");
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             idxRow++;
             rg = sheet.Cells[idxRow, "C"] as Microsoft.Office.Interop.Excel.Range;
             rg.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
             rg.set_Value(Type.Missing, "(подпись)");
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
 
             rg = sheet.Range["D" + idxRow, "E" + idxRow];
             rg.Merge(Type.Missing);
             rg.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
             rg.set_Value(Type.Missing, "(инициалы, фамилия)");
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(rg);
+            ComObjects.Release(rg);
         }
 
         private void UnloadUpd()
@@ -634,10 +633,10 @@ namespace PObjects.Reports
         public void Dispose()
         {
             // Отключаем объекты
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp.Workbooks);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+            ComObjects.Release(sheet);
+            ComObjects.Release(workBook);
+            ComObjects.Release(excelApp.Workbooks);
+            ComObjects.Release(excelApp);
             excelApp = null;
         }
 
@@ -653,7 +652,7 @@ namespace PObjects.Reports
             range.Font.Size = 13;            
             range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
             range.set_Value(Type.Missing, value);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+            ComObjects.Release(range);
         }
     }
 }

@@ -161,7 +161,7 @@ namespace PObjects.Reports
 						cell.Font.Size = 13;
 						cell.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
 						cell.set_Value(Type.Missing, text);
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(cell);
+						ComObjects.Release(cell);
 				}
 				private void addHeader()
 				{
@@ -224,7 +224,7 @@ namespace PObjects.Reports
 						head.Font.Bold = true;
 						head.Cells.HorizontalAlignment = Excel.Constants.xlCenter;
 						head.Cells.VerticalAlignment = Excel.Constants.xlCenter;
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(head);
+						ComObjects.Release(head);
 				}
 
         private string CreateWordTemplates()
@@ -352,7 +352,7 @@ namespace PObjects.Reports
                                         // row of the template.
                                         tmp.Insert(Microsoft.Office.Interop.Excel.XlInsertShiftDirection.xlShiftDown,
                                             Excel.XlInsertFormatOrigin.xlFormatFromLeftOrAbove);
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(tmp);
+                                        ComObjects.Release(tmp);
 						            }
 
                                     // The residual value is only computed when both the initial
@@ -442,7 +442,7 @@ namespace PObjects.Reports
 					                // rows 8 through 12 this writes =SUM(Z8:Z12) into Z13.
 					                r1.Formula = string.Format("=SUM({0}{1}:{2}{3})", s, this.startIdxRowData, s, endIdxRow);
 					                r1.Font.Bold = true;
-					                System.Runtime.InteropServices.Marshal.ReleaseComObject(r1);
+					                ComObjects.Release(r1);
 					            }
 					            // Excel is shown only after all data and sums are in place; if an
 					            // error happens earlier, the instance stays hidden.
@@ -455,10 +455,10 @@ namespace PObjects.Reports
 						        // The COM references are released even after an error, so Excel
 						        // can close when the user closes it; the shown window stays open
 						        // because releasing does not quit the application.
-						        System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
-						        System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
-						        System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp.Workbooks);
-						        System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+						        ComObjects.Release(sheet);
+						        ComObjects.Release(workBook);
+						        ComObjects.Release(excelApp.Workbooks);
+						        ComObjects.Release(excelApp);
 						        excelApp = null;
 
 						    }
