@@ -72,7 +72,7 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Add(object Template)
         {
             string path = Template as string;
-            XLWorkbook book = path != null ? new XLWorkbook(path) : new XLWorkbook();
+            XLWorkbook book = path != null ? Read(path) : new XLWorkbook();
             for (int i = book.Worksheets.Count + 1; i <= application.SheetsInNewWorkbook; i++)
                 book.AddWorksheet("Лист" + i);
             return Keep(new Workbook(this, book, null));
@@ -80,7 +80,14 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Open(string Filename)
         {
-            return Keep(new Workbook(this, new XLWorkbook(Filename), Filename));
+            return Keep(new Workbook(this, Read(Filename), Filename));
+        }
+
+        // Read whole, whatever the file's name ends with (templates are written to temporary files);
+        // the workbook keeps the bytes it was read from.
+        private static XLWorkbook Read(string path)
+        {
+            return new XLWorkbook(new MemoryStream(File.ReadAllBytes(path)));
         }
 
         private Workbook Keep(Workbook book)
