@@ -46,14 +46,40 @@ namespace PObjects.Properties
         /// </summary>
         internal static byte[] HELP
         {
-            get
+            get { return GetBytes("PObjects.Properties.HELP.htm"); }
+        }
+
+        /// <summary>
+        /// Шаблон Word краткой формы сводного отчёта.
+        /// </summary>
+        internal static byte[] Shablon_F1
+        {
+            get { return GetBytes("PObjects.Templates.Shablon_F1.txt"); }
+        }
+
+        /// <summary>
+        /// Шаблон Word формы сводного отчёта с перечнем объектов.
+        /// </summary>
+        internal static byte[] Shablon_F3
+        {
+            get { return GetBytes("PObjects.Templates.Shablon_F3.txt"); }
+        }
+
+        /// <summary>
+        /// Шаблон Excel сводного перечня объектов.
+        /// </summary>
+        internal static byte[] ШаблонОтчета2
+        {
+            get { return GetBytes("PObjects.Templates.ShablonOtcheta2.xlsx"); }
+        }
+
+        static byte[] GetBytes(string name)
+        {
+            using (Stream s = typeof(Resources).Assembly.GetManifestResourceStream(name))
+            using (MemoryStream ms = new MemoryStream())
             {
-                using (Stream s = typeof(Resources).Assembly.GetManifestResourceStream("PObjects.Properties.HELP.htm"))
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    s.CopyTo(ms);
-                    return ms.ToArray();
-                }
+                s.CopyTo(ms);
+                return ms.ToArray();
             }
         }
 
