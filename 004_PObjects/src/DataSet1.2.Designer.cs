@@ -108,7 +108,7 @@ namespace PObjects {
             }
         }
 
-        public class OR_DOCUMENT_LIST_UPDATERow : System.Data.DataRow {
+        public partial class OR_DOCUMENT_LIST_UPDATERow : System.Data.DataRow {
 
             private OR_DOCUMENT_LIST_UPDATEDataTable tableOR_DOCUMENT_LIST_UPDATE;
 
