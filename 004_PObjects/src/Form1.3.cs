@@ -11,7 +11,6 @@ using PObjects;
 using LoadXML;
 using CP_CoreExtension;
 using BackupLogs;
-using DataSet1TableAdapters;
 using DataUnLoad;
 using System.Data.SqlClient;
 using System.Xml.Serialization;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PObjects.DataSet1;
+using static PObjects.DataSet1;
 
 namespace CustomExtensions
 {

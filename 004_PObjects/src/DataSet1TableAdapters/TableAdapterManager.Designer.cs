@@ -193,14 +193,6 @@ namespace PObjects.DataSet1TableAdapters {
                     allAddedRows.AddRange(updatedRows);
                 }
             }
-            if ((this._oR_DOCUMENTTableAdapter != null)) {
-                global::System.Data.DataRow[] updatedRows = dataSet.OR_DOCUMENT.Select(null, null, global::System.Data.DataViewRowState.Added);
-                if (((updatedRows != null) 
-                            && (0 < updatedRows.Length))) {
-                    result = (result + this._oR_DOCUMENTTableAdapter.Update(updatedRows));
-                    allAddedRows.AddRange(updatedRows);
-                }
-            }
             if ((this._gR_DECISION_TYPETableAdapter != null)) {
                 global::System.Data.DataRow[] updatedRows = dataSet.GR_DECISION_TYPE.Select(null, null, global::System.Data.DataViewRowState.Added);
                 if (((updatedRows != null) 
@@ -233,6 +225,14 @@ namespace PObjects.DataSet1TableAdapters {
                 if (((updatedRows != null) 
                             && (0 < updatedRows.Length))) {
                     result = (result + this._cP_OKTMOTableAdapter.Update(updatedRows));
+                    allAddedRows.AddRange(updatedRows);
+                }
+            }
+            if ((this._oR_DOCUMENTTableAdapter != null)) {
+                global::System.Data.DataRow[] updatedRows = dataSet.OR_DOCUMENT.Select(null, null, global::System.Data.DataViewRowState.Added);
+                if (((updatedRows != null) 
+                            && (0 < updatedRows.Length))) {
+                    result = (result + this._oR_DOCUMENTTableAdapter.Update(updatedRows));
                     allAddedRows.AddRange(updatedRows);
                 }
             }

@@ -10,7 +10,6 @@ using PObjects.blAdress;
 
 using DStatus;
 using PObjects.Properties;
-using DataSet1TableAdapters;
 using Logging;
 
 
