@@ -438,6 +438,8 @@ namespace PObjects
             public DataColumn AF_PATHColumn { get { return Columns["AF_PATH"]; } }
             public DataColumn SHORTNAMEColumn { get { return Columns["SHORTNAME"]; } }
             public DataColumn IE_GUIDColumn { get { return Columns["IE_GUID"]; } }
+            public AF_ADDOBJRow NewAF_ADDOBJRow() { return (AF_ADDOBJRow)NewRow(); }
+            public void AddAF_ADDOBJRow(AF_ADDOBJRow row) { Rows.Add(row); }
         }
 
         public partial class AF_ADDOBJRow : DataRow
@@ -467,6 +469,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_ALLOW_USERow(builder); }
             public DataColumn CPALU_IDColumn { get { return Columns["CPALU_ID"]; } }
             public DataColumn CPALU_NAMEColumn { get { return Columns["CPALU_NAME"]; } }
+            public CP_ALLOW_USERow NewCP_ALLOW_USERow() { return (CP_ALLOW_USERow)NewRow(); }
+            public void AddCP_ALLOW_USERow(CP_ALLOW_USERow row) { Rows.Add(row); }
         }
 
         public partial class CP_ALLOW_USERow : DataRow
@@ -659,6 +663,8 @@ namespace PObjects
             public DataColumn CPABR_IDColumn { get { return Columns["CPABR_ID"]; } }
             public DataColumn CPABR_NAMEColumn { get { return Columns["CPABR_NAME"]; } }
             public DataColumn LOGICAL_DELETEColumn { get { return Columns["LOGICAL_DELETE"]; } }
+            public CP_AUTO_BRANDRow NewCP_AUTO_BRANDRow() { return (CP_AUTO_BRANDRow)NewRow(); }
+            public void AddCP_AUTO_BRANDRow(CP_AUTO_BRANDRow row) { Rows.Add(row); }
         }
 
         public partial class CP_AUTO_BRANDRow : DataRow
@@ -682,6 +688,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_AUTO_PURPOSERow(builder); }
             public DataColumn CPAPR_IDColumn { get { return Columns["CPAPR_ID"]; } }
             public DataColumn CPAPR_NAMEColumn { get { return Columns["CPAPR_NAME"]; } }
+            public CP_AUTO_PURPOSERow NewCP_AUTO_PURPOSERow() { return (CP_AUTO_PURPOSERow)NewRow(); }
+            public void AddCP_AUTO_PURPOSERow(CP_AUTO_PURPOSERow row) { Rows.Add(row); }
         }
 
         public partial class CP_AUTO_PURPOSERow : DataRow
@@ -704,6 +712,8 @@ namespace PObjects
             public DataColumn CPAUT_IDColumn { get { return Columns["CPAUT_ID"]; } }
             public DataColumn CPAUT_CODEColumn { get { return Columns["CPAUT_CODE"]; } }
             public DataColumn CPAUT_NAMEColumn { get { return Columns["CPAUT_NAME"]; } }
+            public CP_AUTONOMOUSRow NewCP_AUTONOMOUSRow() { return (CP_AUTONOMOUSRow)NewRow(); }
+            public void AddCP_AUTONOMOUSRow(CP_AUTONOMOUSRow row) { Rows.Add(row); }
         }
 
         public partial class CP_AUTONOMOUSRow : DataRow
@@ -726,6 +736,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_LAND_CATEGORYRow(builder); }
             public DataColumn CPLCA_IDColumn { get { return Columns["CPLCA_ID"]; } }
             public DataColumn CPLCA_NAMEColumn { get { return Columns["CPLCA_NAME"]; } }
+            public CP_LAND_CATEGORYRow NewCP_LAND_CATEGORYRow() { return (CP_LAND_CATEGORYRow)NewRow(); }
+            public void AddCP_LAND_CATEGORYRow(CP_LAND_CATEGORYRow row) { Rows.Add(row); }
         }
 
         public partial class CP_LAND_CATEGORYRow : DataRow
@@ -749,6 +761,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_LEGAL_MODERow(builder); }
             public DataColumn CPLGM_IDColumn { get { return Columns["CPLGM_ID"]; } }
             public DataColumn CPLGM_NAMEColumn { get { return Columns["CPLGM_NAME"]; } }
+            public CP_LEGAL_MODERow NewCP_LEGAL_MODERow() { return (CP_LEGAL_MODERow)NewRow(); }
+            public void AddCP_LEGAL_MODERow(CP_LEGAL_MODERow row) { Rows.Add(row); }
         }
 
         public partial class CP_LEGAL_MODERow : DataRow
@@ -769,6 +783,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(CP_LISTRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_LISTRow(builder); }
             public DataColumn IDColumn { get { return Columns["ID"]; } }
+            public CP_LISTRow NewCP_LISTRow() { return (CP_LISTRow)NewRow(); }
+            public void AddCP_LISTRow(CP_LISTRow row) { Rows.Add(row); }
         }
 
         public partial class CP_LISTRow : DataRow
@@ -790,6 +806,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_OBJECT_STATUSRow(builder); }
             public DataColumn CPOST_IDColumn { get { return Columns["CPOST_ID"]; } }
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
+            public CP_OBJECT_STATUSRow NewCP_OBJECT_STATUSRow() { return (CP_OBJECT_STATUSRow)NewRow(); }
+            public void AddCP_OBJECT_STATUSRow(CP_OBJECT_STATUSRow row) { Rows.Add(row); }
         }
 
         public partial class CP_OBJECT_STATUSRow : DataRow
@@ -814,6 +832,8 @@ namespace PObjects
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
             public DataColumn CPOFT_NAMEColumn { get { return Columns["CPOFT_NAME"]; } }
             public DataColumn CPOFT_CODEColumn { get { return Columns["CPOFT_CODE"]; } }
+            public CP_OFFICE_TYPERow NewCP_OFFICE_TYPERow() { return (CP_OFFICE_TYPERow)NewRow(); }
+            public void AddCP_OFFICE_TYPERow(CP_OFFICE_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class CP_OFFICE_TYPERow : DataRow
@@ -838,6 +858,8 @@ namespace PObjects
             public DataColumn CPOKF_IDColumn { get { return Columns["CPOKF_ID"]; } }
             public DataColumn CPOKF_PERIOD_ENDColumn { get { return Columns["CPOKF_PERIOD_END"]; } }
             public DataColumn CODE_NAMEColumn { get { return Columns["CODE_NAME"]; } }
+            public CP_OKOFRow NewCP_OKOFRow() { return (CP_OKOFRow)NewRow(); }
+            public void AddCP_OKOFRow(CP_OKOFRow row) { Rows.Add(row); }
         }
 
         public partial class CP_OKOFRow : DataRow
@@ -860,6 +882,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(CP_OKTMORow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_OKTMORow(builder); }
             public DataColumn CPOKT_IDColumn { get { return Columns["CPOKT_ID"]; } }
+            public CP_OKTMORow NewCP_OKTMORow() { return (CP_OKTMORow)NewRow(); }
+            public void AddCP_OKTMORow(CP_OKTMORow row) { Rows.Add(row); }
         }
 
         public partial class CP_OKTMORow : DataRow
@@ -885,6 +909,8 @@ namespace PObjects
             public DataColumn CPPRT_CODEColumn { get { return Columns["CPPRT_CODE"]; } }
             public DataColumn CPPRT_NAMEColumn { get { return Columns["CPPRT_NAME"]; } }
             public DataColumn CPPRT_NUMColumn { get { return Columns["CPPRT_NUM"]; } }
+            public CP_PROPERTY_TYPERow NewCP_PROPERTY_TYPERow() { return (CP_PROPERTY_TYPERow)NewRow(); }
+            public void AddCP_PROPERTY_TYPERow(CP_PROPERTY_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class CP_PROPERTY_TYPERow : DataRow
@@ -910,6 +936,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_PURPOSE_OBJECTRow(builder); }
             public DataColumn CPPUO_IDColumn { get { return Columns["CPPUO_ID"]; } }
             public DataColumn CPPUO_NAMEColumn { get { return Columns["CPPUO_NAME"]; } }
+            public CP_PURPOSE_OBJECTRow NewCP_PURPOSE_OBJECTRow() { return (CP_PURPOSE_OBJECTRow)NewRow(); }
+            public void AddCP_PURPOSE_OBJECTRow(CP_PURPOSE_OBJECTRow row) { Rows.Add(row); }
         }
 
         public partial class CP_PURPOSE_OBJECTRow : DataRow
@@ -932,6 +960,8 @@ namespace PObjects
             public DataColumn CPRUT_IDColumn { get { return Columns["CPRUT_ID"]; } }
             public DataColumn CPRUT_NAMEColumn { get { return Columns["CPRUT_NAME"]; } }
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
+            public CP_REQUEST_UPD_TYPERow NewCP_REQUEST_UPD_TYPERow() { return (CP_REQUEST_UPD_TYPERow)NewRow(); }
+            public void AddCP_REQUEST_UPD_TYPERow(CP_REQUEST_UPD_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class CP_REQUEST_UPD_TYPERow : DataRow
@@ -953,6 +983,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(CP_SIZE_TYPERow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_SIZE_TYPERow(builder); }
             public DataColumn CPSIT_IDColumn { get { return Columns["CPSIT_ID"]; } }
+            public CP_SIZE_TYPERow NewCP_SIZE_TYPERow() { return (CP_SIZE_TYPERow)NewRow(); }
+            public void AddCP_SIZE_TYPERow(CP_SIZE_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class CP_SIZE_TYPERow : DataRow
@@ -976,6 +1008,8 @@ namespace PObjects
             public DataColumn CPOBS_IDColumn { get { return Columns["CPOBS_ID"]; } }
             public DataColumn LOGICAL_DELETEColumn { get { return Columns["LOGICAL_DELETE"]; } }
             public DataColumn CPOBS_NAMEColumn { get { return Columns["CPOBS_NAME"]; } }
+            public CP_STATUSRow NewCP_STATUSRow() { return (CP_STATUSRow)NewRow(); }
+            public void AddCP_STATUSRow(CP_STATUSRow row) { Rows.Add(row); }
         }
 
         public partial class CP_STATUSRow : DataRow
@@ -1036,6 +1070,8 @@ namespace PObjects
             public DataColumn CPSBJ_ORG_NAMEColumn { get { return Columns["CPSBJ_ORG_NAME"]; } }
             public DataColumn ORDOC_DATEColumn { get { return Columns["ORDOC_DATE"]; } }
             public DataColumn IE_GUIDColumn { get { return Columns["IE_GUID"]; } }
+            public CP_SUBJECTRow NewCP_SUBJECTRow() { return (CP_SUBJECTRow)NewRow(); }
+            public void AddCP_SUBJECTRow(CP_SUBJECTRow row) { Rows.Add(row); }
         }
 
         public partial class CP_SUBJECTRow : DataRow
@@ -1156,6 +1192,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(CP_TERRITORIAL_ZONERow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CP_TERRITORIAL_ZONERow(builder); }
             public DataColumn CPTRZ_IDColumn { get { return Columns["CPTRZ_ID"]; } }
+            public CP_TERRITORIAL_ZONERow NewCP_TERRITORIAL_ZONERow() { return (CP_TERRITORIAL_ZONERow)NewRow(); }
+            public void AddCP_TERRITORIAL_ZONERow(CP_TERRITORIAL_ZONERow row) { Rows.Add(row); }
         }
 
         public partial class CP_TERRITORIAL_ZONERow : DataRow
@@ -1178,6 +1216,8 @@ namespace PObjects
             public DataColumn GRDIT_IDColumn { get { return Columns["GRDIT_ID"]; } }
             public DataColumn GRDIT_NAMEColumn { get { return Columns["GRDIT_NAME"]; } }
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
+            public GR_DECISION_TYPERow NewGR_DECISION_TYPERow() { return (GR_DECISION_TYPERow)NewRow(); }
+            public void AddGR_DECISION_TYPERow(GR_DECISION_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class GR_DECISION_TYPERow : DataRow
@@ -1200,6 +1240,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new IE_DOC_TABLERow(builder); }
             public DataColumn IEDTB_IDColumn { get { return Columns["IEDTB_ID"]; } }
             public DataColumn IEDTP_IDColumn { get { return Columns["IEDTP_ID"]; } }
+            public IE_DOC_TABLERow NewIE_DOC_TABLERow() { return (IE_DOC_TABLERow)NewRow(); }
+            public void AddIE_DOC_TABLERow(IE_DOC_TABLERow row) { Rows.Add(row); }
         }
 
         public partial class IE_DOC_TABLERow : DataRow
@@ -1228,6 +1270,8 @@ namespace PObjects
             public DataColumn IEDTP_CODEColumn { get { return Columns["IEDTP_CODE"]; } }
             public DataColumn IEDTP_ORDERColumn { get { return Columns["IEDTP_ORDER"]; } }
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
+            public IE_DOC_TYPERow NewIE_DOC_TYPERow() { return (IE_DOC_TYPERow)NewRow(); }
+            public void AddIE_DOC_TYPERow(IE_DOC_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class IE_DOC_TYPERow : DataRow
@@ -1253,6 +1297,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(IE_EVENTS_STATUSRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new IE_EVENTS_STATUSRow(builder); }
             public DataColumn IEEST_IDColumn { get { return Columns["IEEST_ID"]; } }
+            public IE_EVENTS_STATUSRow NewIE_EVENTS_STATUSRow() { return (IE_EVENTS_STATUSRow)NewRow(); }
+            public void AddIE_EVENTS_STATUSRow(IE_EVENTS_STATUSRow row) { Rows.Add(row); }
         }
 
         public partial class IE_EVENTS_STATUSRow : DataRow
@@ -1273,6 +1319,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(IE_EVENTS_TYPERow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new IE_EVENTS_TYPERow(builder); }
             public DataColumn IEETP_IDColumn { get { return Columns["IEETP_ID"]; } }
+            public IE_EVENTS_TYPERow NewIE_EVENTS_TYPERow() { return (IE_EVENTS_TYPERow)NewRow(); }
+            public void AddIE_EVENTS_TYPERow(IE_EVENTS_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class IE_EVENTS_TYPERow : DataRow
@@ -1332,6 +1380,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(LogRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new LogRow(builder); }
             public DataColumn IDColumn { get { return Columns["ID"]; } }
+            public LogRow NewLogRow() { return (LogRow)NewRow(); }
+            public void AddLogRow(LogRow row) { Rows.Add(row); }
         }
 
         public partial class LogRow : DataRow
@@ -1354,6 +1404,8 @@ namespace PObjects
             public DataColumn ORART_IDColumn { get { return Columns["ORART_ID"]; } }
             public DataColumn ORART_CODEColumn { get { return Columns["ORART_CODE"]; } }
             public DataColumn ORART_NAMEColumn { get { return Columns["ORART_NAME"]; } }
+            public OR_ADDRES_TYPERow NewOR_ADDRES_TYPERow() { return (OR_ADDRES_TYPERow)NewRow(); }
+            public void AddOR_ADDRES_TYPERow(OR_ADDRES_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class OR_ADDRES_TYPERow : DataRow
@@ -1420,6 +1472,8 @@ namespace PObjects
             public DataColumn ORRCT_IDColumn { get { return Columns["ORRCT_ID"]; } }
             public DataColumn CPINF_IDColumn { get { return Columns["CPINF_ID"]; } }
             public DataColumn ORADT_FULL_NAMEColumn { get { return Columns["ORADT_FULL_NAME"]; } }
+            public OR_ATDRow NewOR_ATDRow() { return (OR_ATDRow)NewRow(); }
+            public void AddOR_ATDRow(OR_ATDRow row) { Rows.Add(row); }
         }
 
         public partial class OR_ATDRow : DataRow
@@ -1441,6 +1495,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_ATD_ADDOBJRow(builder); }
             public DataColumn IDColumn { get { return Columns["ID"]; } }
             public DataColumn AF_ADDOBJ_ID_GUIDColumn { get { return Columns["AF_ADDOBJ_ID_GUID"]; } }
+            public OR_ATD_ADDOBJRow NewOR_ATD_ADDOBJRow() { return (OR_ATD_ADDOBJRow)NewRow(); }
+            public void AddOR_ATD_ADDOBJRow(OR_ATD_ADDOBJRow row) { Rows.Add(row); }
         }
 
         public partial class OR_ATD_ADDOBJRow : DataRow
@@ -1463,6 +1519,8 @@ namespace PObjects
             public DataColumn IDColumn { get { return Columns["ID"]; } }
             public DataColumn ORADT_CHILD_IDColumn { get { return Columns["ORADT_CHILD_ID"]; } }
             public DataColumn ORADT_PARENT_IDColumn { get { return Columns["ORADT_PARENT_ID"]; } }
+            public OR_ATFRow NewOR_ATFRow() { return (OR_ATFRow)NewRow(); }
+            public void AddOR_ATFRow(OR_ATFRow row) { Rows.Add(row); }
         }
 
         public partial class OR_ATFRow : DataRow
@@ -1516,6 +1574,7 @@ namespace PObjects
             public DataColumn IE_GUIDColumn { get { return Columns["IE_GUID"]; } }
             public DataColumn CPSBJ_FULL_NAME_ORGColumn { get { return Columns["CPSBJ_FULL_NAME_ORG"]; } }
             public DataColumn CPSBJ_FULL_NAME_THIRDColumn { get { return Columns["CPSBJ_FULL_NAME_THIRD"]; } }
+            public OR_DOCUMENTRow NewOR_DOCUMENTRow() { return (OR_DOCUMENTRow)NewRow(); }
             public void AddOR_DOCUMENTRow(OR_DOCUMENTRow row) { Rows.Add(row); }
         }
 
@@ -2040,6 +2099,7 @@ namespace PObjects
             public DataColumn MODIF_DATEColumn { get { return Columns["MODIF_DATE"]; } }
             public DataColumn IE_GUIDColumn { get { return Columns["IE_GUID"]; } }
             public OR_DOCUMENT_LIST_UPDATERow NewOR_DOCUMENT_LIST_UPDATERow() { return (OR_DOCUMENT_LIST_UPDATERow)NewRow(); }
+            public void AddOR_DOCUMENT_LIST_UPDATERow(OR_DOCUMENT_LIST_UPDATERow row) { Rows.Add(row); }
         }
 
         public partial class OR_DOCUMENT_TYPEDataTable : TypedTableBase<OR_DOCUMENT_TYPERow>
@@ -2058,6 +2118,8 @@ namespace PObjects
             public DataColumn CPOBS_IN_IDColumn { get { return Columns["CPOBS_IN_ID"]; } }
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
             public DataColumn ORDTP_NAMEColumn { get { return Columns["ORDTP_NAME"]; } }
+            public OR_DOCUMENT_TYPERow NewOR_DOCUMENT_TYPERow() { return (OR_DOCUMENT_TYPERow)NewRow(); }
+            public void AddOR_DOCUMENT_TYPERow(OR_DOCUMENT_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class OR_DOCUMENT_TYPERow : DataRow
@@ -2098,6 +2160,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(OR_MESUREMENT_TYPERow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_MESUREMENT_TYPERow(builder); }
             public DataColumn ORMST_IDColumn { get { return Columns["ORMST_ID"]; } }
+            public OR_MESUREMENT_TYPERow NewOR_MESUREMENT_TYPERow() { return (OR_MESUREMENT_TYPERow)NewRow(); }
+            public void AddOR_MESUREMENT_TYPERow(OR_MESUREMENT_TYPERow row) { Rows.Add(row); }
         }
 
         public partial class OR_MESUREMENT_TYPERow : DataRow
@@ -2121,6 +2185,8 @@ namespace PObjects
             public DataColumn dev_codeColumn { get { return Columns["dev_code"]; } }
             public DataColumn ORMST_IDColumn { get { return Columns["ORMST_ID"]; } }
             public DataColumn ORMSU_CODEColumn { get { return Columns["ORMSU_CODE"]; } }
+            public OR_MESUREMENT_UNITRow NewOR_MESUREMENT_UNITRow() { return (OR_MESUREMENT_UNITRow)NewRow(); }
+            public void AddOR_MESUREMENT_UNITRow(OR_MESUREMENT_UNITRow row) { Rows.Add(row); }
         }
 
         public partial class OR_MESUREMENT_UNITRow : DataRow
@@ -2142,6 +2208,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(OR_OPERATION_LANDRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_OPERATION_LANDRow(builder); }
             public DataColumn OROPL_IDColumn { get { return Columns["OROPL_ID"]; } }
+            public OR_OPERATION_LANDRow NewOR_OPERATION_LANDRow() { return (OR_OPERATION_LANDRow)NewRow(); }
+            public void AddOR_OPERATION_LANDRow(OR_OPERATION_LANDRow row) { Rows.Add(row); }
         }
 
         public partial class OR_OPERATION_LANDRow : DataRow
@@ -2162,6 +2230,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(OR_PROJECTRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_PROJECTRow(builder); }
             public DataColumn ORPRJ_IDColumn { get { return Columns["ORPRJ_ID"]; } }
+            public OR_PROJECTRow NewOR_PROJECTRow() { return (OR_PROJECTRow)NewRow(); }
+            public void AddOR_PROJECTRow(OR_PROJECTRow row) { Rows.Add(row); }
         }
 
         public partial class OR_PROJECTRow : DataRow
@@ -2182,6 +2252,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(OR_REGION_CATEGORYRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_REGION_CATEGORYRow(builder); }
             public DataColumn ORRCT_IDColumn { get { return Columns["ORRCT_ID"]; } }
+            public OR_REGION_CATEGORYRow NewOR_REGION_CATEGORYRow() { return (OR_REGION_CATEGORYRow)NewRow(); }
+            public void AddOR_REGION_CATEGORYRow(OR_REGION_CATEGORYRow row) { Rows.Add(row); }
         }
 
         public partial class OR_REGION_CATEGORYRow : DataRow
@@ -2204,6 +2276,8 @@ namespace PObjects
             public DataColumn ORSTR_IDColumn { get { return Columns["ORSTR_ID"]; } }
             public DataColumn ORADT_IDColumn { get { return Columns["ORADT_ID"]; } }
             public DataColumn ORSTR_NAMEColumn { get { return Columns["ORSTR_NAME"]; } }
+            public OR_STREETRow NewOR_STREETRow() { return (OR_STREETRow)NewRow(); }
+            public void AddOR_STREETRow(OR_STREETRow row) { Rows.Add(row); }
         }
 
         public partial class OR_STREETRow : DataRow
@@ -2225,6 +2299,8 @@ namespace PObjects
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_STREET_ADDOBJRow(builder); }
             public DataColumn IDColumn { get { return Columns["ID"]; } }
             public DataColumn AF_ADDOBJ_ID_GUIDColumn { get { return Columns["AF_ADDOBJ_ID_GUID"]; } }
+            public OR_STREET_ADDOBJRow NewOR_STREET_ADDOBJRow() { return (OR_STREET_ADDOBJRow)NewRow(); }
+            public void AddOR_STREET_ADDOBJRow(OR_STREET_ADDOBJRow row) { Rows.Add(row); }
         }
 
         public partial class OR_STREET_ADDOBJRow : DataRow
@@ -2245,6 +2321,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(OR_TYPE_OBJ_LISTRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new OR_TYPE_OBJ_LISTRow(builder); }
             public DataColumn ORTOL_IDColumn { get { return Columns["ORTOL_ID"]; } }
+            public OR_TYPE_OBJ_LISTRow NewOR_TYPE_OBJ_LISTRow() { return (OR_TYPE_OBJ_LISTRow)NewRow(); }
+            public void AddOR_TYPE_OBJ_LISTRow(OR_TYPE_OBJ_LISTRow row) { Rows.Add(row); }
         }
 
         public partial class OR_TYPE_OBJ_LISTRow : DataRow
@@ -2265,6 +2343,8 @@ namespace PObjects
             protected override System.Type GetRowType() { return typeof(SettingsRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SettingsRow(builder); }
             public DataColumn IDColumn { get { return Columns["ID"]; } }
+            public SettingsRow NewSettingsRow() { return (SettingsRow)NewRow(); }
+            public void AddSettingsRow(SettingsRow row) { Rows.Add(row); }
         }
 
         public partial class SettingsRow : DataRow
