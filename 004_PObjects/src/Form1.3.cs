@@ -244,7 +244,7 @@ namespace PObjects
             mdb.ExecuteCommand("Delete [or_document];");
 
             Logging.Logger.LogInfo("Очистка объектов");
-            mdb.ExecuteCommand("Delete [PRobject];");
+            mdb.ExecuteCommand("Delete [CP_ASSETS_OBJECT];");
 
             Logging.Logger.LogInfo("Очистка субъекта");
             mdb.ExecuteCommand("Delete [CP_SUBJECT];");
