@@ -247,7 +247,7 @@ namespace PObjects
         /// </summary>
         public void FillDataSet_1()
         {
-            Fill(ds.Tables.Cast<DataTable>().Where(t => t.DataSet == ds && t is ITypedList).ToArray());
+            Fill(ds.Tables.Cast<DataTable>().Where(t => t.GetType().DeclaringType == typeof(DataSet1)).ToArray());
         }
 
         public void FillSetting()
@@ -330,9 +330,9 @@ namespace PObjects
             if (row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached)
             {
                 var positions = row.GetOR_DOCUMENT_LISTRows();
-                row.MODIF_DATE = DateTime.Now;
-                row.ORDOC_COST_FULL = positions.Where(p => !p.IsCPCST_AMOUNT_1Null()).Sum(p => p.CPCST_AMOUNT_1);
-                row.ORDOC_COST_OST = positions.Where(p => !p.IsCPCST_AMOUNT_2Null()).Sum(p => p.CPCST_AMOUNT_2);
+                row["MODIF_DATE"] = DateTime.Now;
+                row["ORDOC_COST_FULL"] = positions.Where(p => !p.IsCPCST_AMOUNT_1Null()).Sum(p => p.CPCST_AMOUNT_1);
+                row["ORDOC_COST_OST"] = positions.Where(p => !p.IsCPCST_AMOUNT_2Null()).Sum(p => p.CPCST_AMOUNT_2);
             }
             SaveDocumentTables();
         }
@@ -343,7 +343,7 @@ namespace PObjects
         public void ExportDocument(DataSet1.OR_DOCUMENTRow document, int idPack, int countFilesInPack)
         {
             Logger.LogInfo(String.Format("Документ {0} выгружен в пакет {1}, файлов: {2}", document.ORDOC_ID, idPack, countFilesInPack));
-            document.EXPORT_DATE = DateTime.Now;
+            document["EXPORT_DATE"] = DateTime.Now;
             SaveDocumentTables();
         }
 
@@ -370,7 +370,7 @@ namespace PObjects
 
         private static string TypeCode(TYPE_EXPORT_IMPORT type)
         {
-            return type == TYPE_EXPORT_IMPORT.teiExport ? "Export" : "Import";
+            return type.ToString();
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace PObjects
                     "SELECT coalesce(max(IEDHR_ID), 0) + 1, @date, (SELECT CPSBJ_ID FROM IE_DOC_PACKAGE WHERE IEDPK_ID = @pack), " +
                     sqlType + ", " + sqlStatus + ", @file, @docType, @guid, @pack FROM IE_DOC_HEADER",
                     "@date", DateTime.Now, "@pack", idPack, "@type", TypeCode(type), "@status", StartCode(type),
-                    "@file", fileName, "@docType", docType.IEDTP_ID, "@guid", guid);
+                    "@file", fileName, "@docType", docType["IEDTP_ID"], "@guid", guid);
             return Convert.ToInt32(Scalar("SELECT IEDHR_ID FROM IE_DOC_HEADER WHERE IE_GUID = @guid", "@guid", guid));
         }
 
@@ -596,6 +596,47 @@ namespace PObjects
         #endregion
 
         #region Обращение к базе
+
+        /// <summary>
+        /// Диспетчер с адаптерами таблиц tables (всех таблиц набора, если не заданы)
+        /// </summary>
+        private static TableAdapterManager Manager(DataSet1 dataSet, DataTable[] tables)
+        {
+            var manager = new TableAdapterManager();
+            foreach (DataTable table in tables.Length > 0 ? tables : dataSet.Tables.Cast<DataTable>().Where(t => t.GetType().DeclaringType == typeof(DataSet1)).ToArray())
+                typeof(TableAdapterManager).GetProperty(table.TableName + "TableAdapter").SetValue(manager,
+                    Activator.CreateInstance(typeof(TableAdapterManager).Assembly.GetType(typeof(TableAdapterManager).Namespace + "." + table.TableName + "TableAdapter")));
+            return manager;
+        }
+
+        /// <summary>
+        /// Загружает таблицы набора из базы
+        /// </summary>
+        private void Fill(params DataTable[] tables)
+        {
+            TableAdapterManager manager = Manager(ds, tables);
+            foreach (DataTable table in tables)
+            {
+                object adapter = typeof(TableAdapterManager).GetProperty(table.TableName + "TableAdapter").GetValue(manager);
+                adapter.GetType().GetMethod("Fill").Invoke(adapter, new object[] { table });
+            }
+        }
+
+        /// <summary>
+        /// Сохраняет в базе изменения таблиц tables набора (всех, если не заданы) одной транзакцией
+        /// </summary>
+        private static int Update(DataSet1 dataSet, params DataTable[] tables)
+        {
+            return Manager(dataSet, tables).UpdateAll(dataSet);
+        }
+
+        /// <summary>
+        /// Сохраняет настройки (SettingProgram.Save)
+        /// </summary>
+        internal void SaveSetting()
+        {
+            Update(ds, ds.Settings);
+        }
 
         private static SqlCeCommand Command(SqlCeConnection connect, string sql, object[] args)
         {

@@ -31,5 +31,51 @@ namespace PObjects
         {
             return Path.Combine(GetPath_Log(), kind + ".log");
         }
+
+        #region База данных
+
+        /// <summary>
+        /// Файл базы данных прежнего вида: одна база в папке DataBase программы.
+        /// </summary>
+        public static string GetFullPath_Database()
+        {
+            return Path.Combine(GetPath_Program(), "DataBase", "DataBase_1.sdf");
+        }
+
+        /// <summary>
+        /// Файл базы данных ОКПО в той же папке.
+        /// </summary>
+        public static string GetFullPath_DatabaseOKPO(string okpo)
+        {
+            return Path.Combine(GetPath_Program(), "DataBase", "DataBase_" + okpo + ".sdf");
+        }
+
+        /// <summary>
+        /// Создает файл новой базы данных ОКПО (null - базы прежнего вида) по схеме последней версии.
+        /// </summary>
+        public static void CreateNewBase(string okpo)
+        {
+            string path = okpo == null ? GetFullPath_Database() : GetFullPath_DatabaseOKPO(okpo);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            string connectionString = "Data Source=" + path + ";Max Database Size=4000;";
+            new System.Data.SqlServerCe.SqlCeEngine(connectionString).CreateDatabase();
+
+            string script;
+            using (var reader = new StreamReader(typeof(GlobalFunc).Assembly.GetManifestResourceStream("PObjects.SQLScripts.CreateDataBase.sql")))
+                script = reader.ReadToEnd();
+            using (var connection = new System.Data.SqlServerCe.SqlCeConnection(connectionString))
+            {
+                connection.Open();
+                using (var transaction = connection.BeginTransaction())
+                {
+                    foreach (string statement in script.Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries))
+                        if (statement.Trim().Length > 0)
+                            new System.Data.SqlServerCe.SqlCeCommand(statement, connection) { Transaction = transaction }.ExecuteNonQuery();
+                    transaction.Commit();
+                }
+            }
+        }
+
+        #endregion
     }
 }

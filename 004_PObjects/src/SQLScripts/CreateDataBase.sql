@@ -819,7 +819,8 @@ CREATE TABLE [IE_DOC_PACKAGE] (
     [IEDPK_COUNT] INT,
     [ERROR_NOTE] NVARCHAR(2500),
     [IE_GUID] UNIQUEIDENTIFIER DEFAULT NEWID(),
-    [CPSBJ_OKPO] NVARCHAR(40)
+    [CPSBJ_OKPO] NVARCHAR(40),
+    [FILE_DEL_DATE] DATETIME
 );
 
 CREATE TABLE [IE_DOC_HEADER] (
@@ -920,6 +921,8 @@ INSERT INTO IE_EVENTS_TYPE (IEETP_ID, IEETP_CODE, IE_GUID, dev_code) VALUES (1, 
 INSERT INTO IE_EVENTS_TYPE (IEETP_ID, IEETP_CODE, IE_GUID, dev_code) VALUES (2, 'Загрузка', NEWID(), 'teiImport');
 INSERT INTO CP_SUBJECT (CPSBJ_ID, CPSBJ_FULL_NAME, CPOFT_ID, LOGICAL_DELETE, IE_GUID) VALUES (1, 'Уполномоченный орган по управлению имуществом', 1, 0, '0fe5c7a6-b4d4-4269-b501-cdc1b8c7786d');
 INSERT INTO IE_EVENTS_STATUS ( IEEST_ID, IEEST_CODE, MODIF_DATE, IE_GUID, dev_code) VALUES (1, 'Загружен успешно', GetDate(), NEWID(), 'Success');
+INSERT INTO IE_EVENTS_STATUS ( IEEST_ID, IEEST_CODE, MODIF_DATE, IE_GUID, dev_code) VALUES (2, 'Загружен с ошибкой', GetDate(), NEWID(), 'Error');
+INSERT INTO IE_EVENTS_STATUS ( IEEST_ID, IEEST_CODE, MODIF_DATE, IE_GUID, dev_code) VALUES (3, 'Загрузка данных', GetDate(), NEWID(), 'Load');
 INSERT INTO IE_EVENTS_STATUS ( IEEST_ID, IEEST_CODE, MODIF_DATE, IE_GUID, dev_code) VALUES (4, 'Выгружен успешно', GetDate(), '67ad9cba-4aa3-4537-9e7f-26b7b9fd2c63', 'ExportSuccess');
 INSERT INTO IE_EVENTS_STATUS ( IEEST_ID, IEEST_CODE, MODIF_DATE, IE_GUID, dev_code) VALUES (5, 'Загружен получателем с ошибкой', GetDate(), 'b650ffd7-bb45-4c1d-aa6b-d0994e9a081a', 'ReceiverError');
 INSERT INTO IE_EVENTS_STATUS ( IEEST_ID, IEEST_CODE, MODIF_DATE, IE_GUID, dev_code) VALUES (6, 'Выгружен с ошибкой', GetDate(), '10209ee6-5a7e-4033-a0f4-4d73fd165199', 'ExportError');
