@@ -247,7 +247,7 @@ namespace PObjects
         /// </summary>
         public void FillDataSet_1()
         {
-            Fill(ds.Tables.Cast<DataTable>().Where(t => t.GetType().DeclaringType == typeof(DataSet1)).ToArray());
+            Fill(TypedTables(ds));
         }
 
         public void FillSetting()
@@ -598,26 +598,30 @@ namespace PObjects
         #region Обращение к базе
 
         /// <summary>
-        /// Диспетчер с адаптерами таблиц tables (всех таблиц набора, если не заданы)
+        /// Таблицы DataSet1 набора (без таблиц запросов)
         /// </summary>
-        private static TableAdapterManager Manager(DataSet1 dataSet, DataTable[] tables)
+        private static DataTable[] TypedTables(DataSet1 dataSet)
         {
-            var manager = new TableAdapterManager();
-            foreach (DataTable table in tables.Length > 0 ? tables : dataSet.Tables.Cast<DataTable>().Where(t => t.GetType().DeclaringType == typeof(DataSet1)).ToArray())
-                typeof(TableAdapterManager).GetProperty(table.TableName + "TableAdapter").SetValue(manager,
-                    Activator.CreateInstance(typeof(TableAdapterManager).Assembly.GetType(typeof(TableAdapterManager).Namespace + "." + table.TableName + "TableAdapter")));
-            return manager;
+            return dataSet.Tables.Cast<DataTable>().Where(t => t.GetType().DeclaringType == typeof(DataSet1)).ToArray();
+        }
+
+        /// <summary>
+        /// Адаптер таблицы DataSet1 по ее имени
+        /// </summary>
+        private static DataSet1TableAdapter Adapter(string tableName)
+        {
+            Type manager = typeof(TableAdapterManager);
+            return (DataSet1TableAdapter)Activator.CreateInstance(manager.Assembly.GetType(manager.Namespace + "." + tableName + "TableAdapter"));
         }
 
         /// <summary>
         /// Загружает таблицы набора из базы
         /// </summary>
-        private void Fill(params DataTable[] tables)
+        private static void Fill(params DataTable[] tables)
         {
-            TableAdapterManager manager = Manager(ds, tables);
             foreach (DataTable table in tables)
             {
-                object adapter = typeof(TableAdapterManager).GetProperty(table.TableName + "TableAdapter").GetValue(manager);
+                DataSet1TableAdapter adapter = Adapter(table.TableName);
                 adapter.GetType().GetMethod("Fill").Invoke(adapter, new object[] { table });
             }
         }
@@ -627,7 +631,10 @@ namespace PObjects
         /// </summary>
         private static int Update(DataSet1 dataSet, params DataTable[] tables)
         {
-            return Manager(dataSet, tables).UpdateAll(dataSet);
+            var manager = new TableAdapterManager();
+            foreach (DataTable table in tables.Length > 0 ? tables : TypedTables(dataSet))
+                typeof(TableAdapterManager).GetProperty(table.TableName + "TableAdapter").SetValue(manager, Adapter(table.TableName));
+            return manager.UpdateAll(dataSet);
         }
 
         /// <summary>

@@ -58,8 +58,6 @@ namespace PObjects
         private static void Set(string group, string name, object value)
         {
             string text = value is bool ? ((bool)value ? "true" : "false") : value == null ? null : value.ToString();
-            if (text == Get(group, name) && Find(group, name) != null)
-                return;
             DataRow row = Find(group, name);
             if (row == null)
             {
@@ -68,6 +66,8 @@ namespace PObjects
                 row["Name"] = name;
                 Table.Rows.Add(row);
             }
+            else if (text == Get(group, name))
+                return;
             row["Value"] = (object)text ?? DBNull.Value;
             row["MODIF_DATE"] = DateTime.Now;
         }

@@ -9,7 +9,7 @@ namespace PObjects.SQLScripts
     {
         /// <summary>
         /// Columns are dropped before their tables; CP_ORG_VLASTI is also dropped in
-        /// Scripts_UpdateTo14, so running both fails here.
+        /// Scripts_UpdateTo14, and Modif_DB runs that statement once.
         /// </summary>
         public static List<string> getScripts()
         {
