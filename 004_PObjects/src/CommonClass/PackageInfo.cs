@@ -5,10 +5,8 @@ using System.IO;
 using PObjects;
 using System.Windows.Forms;
 
-namespace PObjects.CommonClass
+namespace PObjects.CommonClass.Package
 {
-	public class PackageInfo
-	{
 		public class PartFileInfo
 		{
 			private string fileName;	
@@ -27,9 +25,22 @@ namespace PObjects.CommonClass
 				listPartsFile = new List<string>();
 			}
 
-
+			/// <summary>
+			/// Сшивает части из папки partsDir в архив ArchiveName в папке archiveDir, части удаляет
+			/// </summary>
+			public void MergeFile(string partsDir, string archiveDir)
+			{
+				using (FileStream archive = File.Create(Path.Combine(archiveDir, ArchiveName)))
+					foreach (string part in listPartsFile)
+						using (FileStream partStream = File.OpenRead(Path.Combine(partsDir, part)))
+							partStream.CopyTo(archive);
+				foreach (string part in listPartsFile)
+					File.Delete(Path.Combine(partsDir, part));
+			}
 		}
-	
+
+	public class PackageInfo
+	{
 		private string version;
 		private string numPack;
 		private List<PartFileInfo> listFiles;

@@ -124,7 +124,8 @@ namespace PObjects.blLoadUnload
                             for (int i = 2; i < lines.Length; i++)
                                 text += lines[i].Trim() + "\r\n";
 
-                        dm.updatePackOtv(packID, text, flagCancel);
+                        // The second line tells whether the package was accepted ("ok") or not.
+                        dm.updatePackOtv(packID, text, flagCancel || !tipOtv.Trim().Equals(TYPE_OTV.ok.ToString(), StringComparison.OrdinalIgnoreCase));
                         // The reply file is deleted only after its update call returns, so a
                         // failing update leaves it for the next run.
                         fileOtv.Delete();
@@ -180,6 +181,15 @@ namespace PObjects.blLoadUnload
 
                                 dirInfoPack.Delete(true);
                                
+                            }
+                            catch (Exception ex) when (resWork == null)
+                            {
+                                // LoadFromXML itself failed: the package is logged as failed with
+                                // this error, which then goes on to the catch below.
+                                flagCancel = true;
+                                resWork = new ResultatAsyncWork();
+                                resWork.setCancel(ex.Message);
+                                throw;
                             }
                             finally
                             {

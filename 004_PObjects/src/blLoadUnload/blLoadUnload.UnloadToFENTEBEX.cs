@@ -5,7 +5,6 @@ namespace PObjects.blLoadUnload
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Common;
     using System.Data;
     using System.Security.Cryptography.X509Certificates;
     using System.Text;
@@ -741,18 +740,13 @@ namespace PObjects.blMail
     using System.Linq;
 
     using System.Diagnostics;
-    using Common;
     using System.Net;
     using System.Net.Sockets;
     using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
-    using LumiSoft.Net;
-    using LumiSoft.Net.SMTP.Client;
-    using LumiSoft.Net.MIME;
     using System.Data;
     using System.Text;
     using PObjects;
-    using PObjects.blMain;
     using PObjects.Utils;
     using PObjects.CommonClass;
 

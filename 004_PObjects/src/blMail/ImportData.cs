@@ -453,21 +453,32 @@ namespace PObjects.blMail
                         // deleted from the archive folder only after extraction finishes.
                         zip.CopyTo(bPath, true);
 
-                        using (var zipFile = ZipFile.Read(zip.FullName))
-                            foreach (var zipEntry in zipFile)
-                            {
-                                // Entry names may carry folders or ".."; an entry that would
-                                // resolve outside pathData, or has an empty name, is skipped and
-                                // the rest of the archive is still extracted.
-                                if (string.IsNullOrEmpty(zipEntry.FileName) || !IsInsideDir(pathData, Path.Combine(pathData, zipEntry.FileName)))
+                        try
+                        {
+                            using (var zipFile = ZipFile.Read(zip.FullName))
+                                foreach (var zipEntry in zipFile)
                                 {
-                                    Logger.LogWarning("Пропустим файл архива с недопустимым именем: " + zipEntry.FileName);
-                                    continue;
+                                    // Entry names may carry folders or ".."; an entry that would
+                                    // resolve outside pathData, or has an empty name, is skipped and
+                                    // the rest of the archive is still extracted.
+                                    if (string.IsNullOrEmpty(zipEntry.FileName) || !IsInsideDir(pathData, Path.Combine(pathData, zipEntry.FileName)))
+                                    {
+                                        Logger.LogWarning("Пропустим файл архива с недопустимым именем: " + zipEntry.FileName);
+                                        continue;
+                                    }
+                                    // Existing files in pathData with the same name are overwritten
+                                    // without notice.
+                                    zipEntry.Extract(pathData, ExtractExistingFileAction.OverwriteSilently);
                                 }
-                                // Existing files in pathData with the same name are overwritten
-                                // without notice.
-                                zipEntry.Extract(pathData, ExtractExistingFileAction.OverwriteSilently);
-                            }
+                        }
+                        catch (ZipException ex)
+                        {
+                            // A damaged archive (its copy stays in the backup folder) is logged as a
+                            // failed package and removed, so it does not hold up the other packages.
+                            Logger.LogException("Архив поврежден, пакет не загружен: " + zip.Name, ex);
+                            DM dm = DM.getInstance();
+                            dm.updatePackErr(CommonClass.TYPE_EXPORT_IMPORT.teiImport, dm.insertPack(CommonClass.TYPE_EXPORT_IMPORT.teiImport, zip.Name, 0), 0, "Архив поврежден: " + ex.Message);
+                        }
 
                         zip.Delete();
                     }
