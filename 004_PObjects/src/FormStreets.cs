@@ -296,7 +296,7 @@ namespace PObjects
                 Node = (NodeData)ADTTree.Nodes[0].Tag;
             }
 
-            this.trwADT.SelectedNode = TreeFunction.SearchNode_1(Node.ID, this.trwADT.Nodes[0]);
+            this.trwADT.SelectedNode = TreeFunction.SearchNode(Node.ID, this.trwADT.Nodes[0]);
 
             // Changes to the list binding below happen while the form is in SystemModeForm, so
             // they cannot switch it into Edit.

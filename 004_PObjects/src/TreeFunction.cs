@@ -44,7 +44,7 @@ namespace PObjects
         /// <param name="ID">ID родительского АТД</param>
         /// <param name="StartNode">Начальная точка поиска в дереве</param>
         /// <returns>Указатель на результат</returns>
-        public static TreeNode SearchNode_1(int ID, TreeNode StartNode)
+        public static TreeNode SearchNode(int ID, TreeNode StartNode)
         {
             TreeNode Result = null;
             // Depth-first search: walks siblings through NextNode and descends into each node's
@@ -62,7 +62,7 @@ namespace PObjects
                 // goes on with the next sibling.
                 if (StartNode.Nodes.Count > 0)
                 {
-                    Result = SearchNode_1(ID, StartNode.Nodes[0]);
+                    Result = SearchNode(ID, StartNode.Nodes[0]);
                     if (Result != null)
                     {
                         break;

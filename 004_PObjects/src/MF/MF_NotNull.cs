@@ -14,6 +14,14 @@ namespace PObjects.MF
         bool isNull;
 
         /// <summary>
+        /// Constructor: the field should be filled
+        /// </summary>
+        /// <param name="control">Control which need to be check</param>
+        public MF_NotNull(Control control) : this(control, false)
+        {
+        }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         /// <param name="control">Control which need to be check</param>
