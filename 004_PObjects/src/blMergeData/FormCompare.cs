@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BackupLogs;
-using PObjects.Dictionaries.Print;
 
 namespace PObjects.blMergeData
 {
