@@ -1,8 +1,10 @@
 #!/usr/bin/env bash
-# Builds the solution and runs the tests under Mono (in Xvfb, for the tests that open windows).
+# Builds the solution, starts the local mail server (stubs/mailserver) and runs the tests under Mono
+# (in Xvfb, for the tests that open windows).
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build PObjects.sln -nologo -v q
+bash stubs/mailserver/start.sh
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 results=$(mktemp -d)
 export MONO_IOMAP=all
