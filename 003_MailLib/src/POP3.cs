@@ -15,7 +15,7 @@ namespace MailLib
 
         public void ConnectPOP(string host, int port, bool ssl, string login, string password)
         {
-            client.Connect(host, port, ssl ? SecureSocketOptions.Auto : SecureSocketOptions.None);
+            client.Connect(host, port, ssl ? SecureSocketOptions.SslOnConnect : SecureSocketOptions.None);
             client.Authenticate(login, password);
         }
 

@@ -7,7 +7,9 @@ using Xunit;
 
 namespace PObjects.Tests
 {
-    // Needs the local mail server of stubs/mailserver/start.sh (test.sh starts it).
+    // Needs the local mail server of stubs/mailserver/start.sh (test.sh starts it); the tests that use
+    // its mailboxes share one collection, so that none deletes another's letters while it runs.
+    [Collection("Mail")]
     public class MailTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "mail_" + Guid.NewGuid().ToString("N"));
