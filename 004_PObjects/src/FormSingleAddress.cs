@@ -35,6 +35,14 @@ namespace PObjects
 			}
 		}
 
+		/// <summary>
+		/// Редактор адреса строки OR_ADRESS (в том числе только что созданной, еще пустой);
+		/// OK - адрес записан в эту строку и сохранен.
+		/// </summary>
+		public FormSingleAddress(DataRow adressRow) : this(Convert.ToInt32(adressRow["ORADR_ADRESS_ID"]), 0)
+		{
+		}
+
 		private FormSingleAddress(int AdrID, int User)
         {
 			this.fAddressID = AdrID;
@@ -123,7 +131,8 @@ namespace PObjects
 
         private void ShowAddress(int AdrID)
         {
-			if (AdrID != 0)
+			// A new row that has no unit yet is shown as a new address.
+			if (AdrID != 0 && tableAdress.Rows.Find(AdrID)[tableAdress.ORADT_IDColumn] != DBNull.Value)
 			{
 				DataView dv = dm.CreateDataView(tableAdress.TableName);
 				dv.RowFilter = "ORADR_ADRESS_ID = " + AdrID.ToString();

@@ -635,6 +635,12 @@ namespace PObjects.Forms
                 }
             }
 
+            // Карточка субъекта заявления об изменении субъекта - по ее правилам
+            if (ucSubject != null && !ucSubject.CheckControl())
+            {
+                isValid = false;
+            }
+
             if (dRowDocument.CP_SUBJECTRowByFK_CPSBJ_ID_ORG == null)
             {
                 errorProvider1.SetError(btnSENDER, "Поле не заполнено");

@@ -8,7 +8,6 @@ using PObjects.MF;
 using System.IO;
 using PObjects.blAdress;
 
-using DStatus;
 using PObjects.Properties;
 using Logging;
 
@@ -687,7 +686,7 @@ namespace PObjects.Forms
                     dvSubject[0].Row[ORADR_ADRESS_ID.ColumnName] = r[dm.tableAdress.ORADR_ADRESS_IDColumn];
                 }
 
-                FormAdress f = new FormAdress(r); 
+                FormSingleAddress f = new FormSingleAddress(r);
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     if (dvSubject[0].Row[ORADR_ADRESS_ID.ColumnName] != System.DBNull.Value)
@@ -933,6 +932,22 @@ namespace PObjects.Forms
         private void setErrorProvider(Control c, string strError)
         {
             errorProvider1.SetError(c, strError);
+        }
+
+        /// <summary>
+        /// Проверяет поля по их правилам: у неверного поля - сообщение правила. true - все верно.
+        /// </summary>
+        internal bool CheckControl()
+        {
+            bool isValid = true;
+            foreach (ControlColumn cc in listMF.Values)
+            {
+                string message;
+                bool isCheck = cc.Check_MF(out message);
+                setErrorProvider(cc.control, isCheck ? "" : message);
+                isValid &= isCheck;
+            }
+            return isValid;
         }
 
         internal bool isFill_CPOFT_ID()
