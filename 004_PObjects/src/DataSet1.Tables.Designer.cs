@@ -969,6 +969,8 @@ namespace PObjects
             private CP_REQUEST_UPD_TYPEDataTable tableCP_REQUEST_UPD_TYPE;
 
             internal CP_REQUEST_UPD_TYPERow(DataRowBuilder rb) : base(rb) { tableCP_REQUEST_UPD_TYPE = (CP_REQUEST_UPD_TYPEDataTable)Table; }
+            public int CPRUT_ID { get { return Get<int>(this, tableCP_REQUEST_UPD_TYPE.CPRUT_IDColumn); } set { this[tableCP_REQUEST_UPD_TYPE.CPRUT_IDColumn] = value; } }
+            public string CPRUT_NAME { get { return Get<string>(this, tableCP_REQUEST_UPD_TYPE.CPRUT_NAMEColumn); } set { this[tableCP_REQUEST_UPD_TYPE.CPRUT_NAMEColumn] = value; } }
             public string dev_code { get { return Get<string>(this, tableCP_REQUEST_UPD_TYPE.dev_codeColumn); } set { this[tableCP_REQUEST_UPD_TYPE.dev_codeColumn] = value; } }
         }
 
@@ -1225,6 +1227,8 @@ namespace PObjects
             private GR_DECISION_TYPEDataTable tableGR_DECISION_TYPE;
 
             internal GR_DECISION_TYPERow(DataRowBuilder rb) : base(rb) { tableGR_DECISION_TYPE = (GR_DECISION_TYPEDataTable)Table; }
+            public int GRDIT_ID { get { return Get<int>(this, tableGR_DECISION_TYPE.GRDIT_IDColumn); } set { this[tableGR_DECISION_TYPE.GRDIT_IDColumn] = value; } }
+            public string GRDIT_NAME { get { return Get<string>(this, tableGR_DECISION_TYPE.GRDIT_NAMEColumn); } set { this[tableGR_DECISION_TYPE.GRDIT_NAMEColumn] = value; } }
             public string dev_code { get { return Get<string>(this, tableGR_DECISION_TYPE.dev_codeColumn); } set { this[tableGR_DECISION_TYPE.dev_codeColumn] = value; } }
         }
 
@@ -2127,6 +2131,7 @@ namespace PObjects
             private OR_DOCUMENT_TYPEDataTable tableOR_DOCUMENT_TYPE;
 
             internal OR_DOCUMENT_TYPERow(DataRowBuilder rb) : base(rb) { tableOR_DOCUMENT_TYPE = (OR_DOCUMENT_TYPEDataTable)Table; }
+            public int ORDTP_ID { get { return Get<int>(this, tableOR_DOCUMENT_TYPE.ORDTP_IDColumn); } set { this[tableOR_DOCUMENT_TYPE.ORDTP_IDColumn] = value; } }
             public bool IsCPOBS_IDNull() { return IsNull(tableOR_DOCUMENT_TYPE.CPOBS_IDColumn); }
             public bool IsCPOBS_IN_IDNull() { return IsNull(tableOR_DOCUMENT_TYPE.CPOBS_IN_IDColumn); }
             public string dev_code { get { return Get<string>(this, tableOR_DOCUMENT_TYPE.dev_codeColumn); } set { this[tableOR_DOCUMENT_TYPE.dev_codeColumn] = value; } }

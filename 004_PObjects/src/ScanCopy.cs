@@ -81,8 +81,7 @@ namespace PObjects
 
         /// <summary>
         /// Действие ссылки на файл записи fileRow (OR_DOCUMENT_DOC): прикрепить файл (его имя -
-        /// в столбец fileNameColumn), открыть, удалить (с записью). При isReadOnly файл можно
-        /// только открыть.
+        /// в столбец fileNameColumn), открыть, удалить запись. При isReadOnly файл можно только открыть.
         /// </summary>
         public void LinkLabelClick_Handle(LinkLabel label, string action, string fileNameColumn, DataRow fileRow, bool isReadOnly)
         {
@@ -117,7 +116,7 @@ namespace PObjects
                 case ACTION_DELETE:
                     if (isReadOnly)
                         return;
-                    GlobalFunc.deleteFiles(GlobalFunc.GetPath_ScanCopy(), mask);
+                    // Файл остается, пока не сохранено удаление записи (без записи он - лишний файл папки)
                     row.Delete();
                     InitLinkLabel(label, "", true);
                     break;

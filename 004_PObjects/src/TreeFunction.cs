@@ -213,7 +213,8 @@ namespace PObjects
             String FullName = "";
             String ParentAddrees = "";
             String separator = "";
-            if (ID > 0)
+            // Ключ новой, еще не сохраненной строки отрицательный
+            if (ID != 0)
             {
                 string StreetName = "";
                 DataView dv = dm.CreateDataView(dm.tableAdress.TableName);

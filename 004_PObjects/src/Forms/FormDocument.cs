@@ -138,7 +138,7 @@ namespace PObjects.Forms
                         this.Width = ucSubject.Width;
                         top += 3;
                         ucSubject.Location = new Point(left, top);
-                        this.Controls.Add(ucSubject);
+                        tabPage1.Controls.Add(ucSubject);
                         ucSubject.dvSubject = viewSubjChange;
                         ucSubject.Init_AllDataBinding(true);
                         break;
@@ -149,7 +149,8 @@ namespace PObjects.Forms
                     // The handler is attached before the filter is set, because changing RowFilter
                     // raises ListChanged. That way the tab caption shows the count as soon as the
                     // view is filtered.
-                    viewDocumentList.RowFilter = dm.tableDocumentList.ORDOC_IDColumn.ColumnName + " = " + dRowDocument.ORDOC_ID;
+                    // По IE_GUID заявления: ключ нового заявления меняется при сохранении
+                    viewDocumentList.RowFilter = "Parent(FK_OR_DOC_ORDOC_ID).IE_GUID = '" + dRowDocument.IE_GUID + "'";
                     // Assets passed in are copied into positions only when creating a new
                     // application.
                     if (listRowAssets != null && taDocument == TypeAction.Add)
@@ -474,6 +475,9 @@ namespace PObjects.Forms
             // With OnValidation, a partly typed date reaches the row only after Validating passes.
             // The date handlers rely on this to reject or clear a value before it is stored.
             Binding binding = new Binding("Text", vRowDocument, member, false, DataSourceUpdateMode.OnValidation);
+            // Поле только для чтения значение не меняет (под Mono проверка полей пишет в строку и их
+            // текст, у дат - без секунд)
+            binding.Parse += (sender, e) => { if (mtb.ReadOnly) e.Value = vRowDocument[member]; };
             mtb.DataBindings.Add(binding);
         }
 
@@ -507,7 +511,7 @@ namespace PObjects.Forms
                     // this application's filtered rows.
                     foreach (DataRow row in viewDocumentList.Table.Rows)
                     {
-                        if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
+                        if (row.RowState != DataRowState.Deleted && IsChanged(row))
                         {
                             isModified = true;
                             break;
@@ -517,7 +521,7 @@ namespace PObjects.Forms
                 // Pending edits, a changed row state, or any change to the attached files table
                 // also count as unsaved.
                 isModified = isModified || vRowDocument.IsNew || vRowDocument.IsEdit
-                    || vRowDocument.Row.RowState != DataRowState.Unchanged
+                    || IsChanged(vRowDocument.Row)
                     || dm.tableDocumentDoc.GetChanges() != null;
 
                 if (isModified)
@@ -558,6 +562,22 @@ namespace PObjects.Forms
                 // Errors here are logged and the form still closes.
                 Logging.Logger.LogException("ошибка при закрытиии ", ex);
             }
+        }
+
+        /// <summary>
+        /// Строка добавлена, удалена или у нее другие значения. Привязки полей (под Mono) пишут
+        /// в строку и прежние значения - такая строка изменений не имеет.
+        /// </summary>
+        private static bool IsChanged(DataRow row)
+        {
+            if (row.RowState != DataRowState.Modified)
+                return row.RowState != DataRowState.Unchanged;
+            foreach (DataColumn column in row.Table.Columns)
+            {
+                if (!row[column, DataRowVersion.Original].Equals(row[column, DataRowVersion.Current]))
+                    return true;
+            }
+            return false;
         }
 
         private bool CheckDocument()
