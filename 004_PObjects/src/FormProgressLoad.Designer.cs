@@ -258,7 +258,8 @@ namespace PObjects
                                             {
                                                 if (dr1.ChildColumns[0].ColumnName == dc.ColumnName)
                                                 {
-                                                    System.Data.DataView dv1 = dm.CreateDataView(dr1.ParentTable.TableName);
+                                                    // The key is the file's: its parent row in the file gives the GUID, the GUID the row here
+                                                    System.Data.DataView dv1 = new System.Data.DataView(dsData.Tables[dr1.ParentTable.TableName]);
                                                     dv1.RowFilter = dr1.ParentColumns[0].ColumnName + "='" + EscapeFilterValue(val) + "'";
                                                     val = dv1[0][uniqueColumn].ToString();
 

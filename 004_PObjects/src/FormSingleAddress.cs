@@ -494,6 +494,8 @@ namespace PObjects
 				row[tableAdress.ORADR_NOTE_ADRColumn] = note;
 				row.EndEdit();
 				dm.CommitAdress();
+				// Saving gives a new address its key in the database
+				fAddressID = Convert.ToInt32(row[tableAdress.ORADR_ADRESS_IDColumn]);
 				fNoteAdress = note;
 				// Dispose ends the modal loop. ShowFormAdress then reads fAddressID and
 				// fNoteAdress, which are plain fields of the disposed form.

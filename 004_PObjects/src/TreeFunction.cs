@@ -213,7 +213,8 @@ namespace PObjects
             String FullName = "";
             String ParentAddrees = "";
             String separator = "";
-            if (ID > 0)
+            // A new address not yet saved has a negative (temporary) key
+            if (ID != 0)
             {
                 string StreetName = "";
                 DataView dv = dm.CreateDataView(dm.tableAdress.TableName);
