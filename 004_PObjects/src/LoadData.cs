@@ -84,18 +84,18 @@ namespace PObjects
                 Console.WriteLine(TableName + " - " + dsTempDataSet.Tables[TableName].Rows.Count);
                 foreach (DataRow row in dsTempDataSet.Tables[TableName].Rows) {
                     isLoad = true;
-                    if (row[tableAdress.ORADT_IDColumn] != DBNull.Value) {
-                        dvAtd.RowFilter = "ORADT_ID = " + row[tableAdress.ORADT_IDColumn].ToString();
+                    if (row[tableAdress.ORADT_IDColumn.ColumnName] != DBNull.Value) {
+                        dvAtd.RowFilter = "ORADT_ID = " + row[tableAdress.ORADT_IDColumn.ColumnName].ToString();
                         if (dvAtd.Count < 1) {
                             isLoad = false;
-                            Console.WriteLine("ADT - " + row[tableAdress.ORADR_ADRESS_IDColumn].ToString());
+                            Console.WriteLine("ADT - " + row[tableAdress.ORADR_ADRESS_IDColumn.ColumnName].ToString());
                         }
                     }
-                    if (row[tableAdress.ORSTR_IDColumn] != DBNull.Value) {
-                        dvAtf.RowFilter = "ORSTR_ID = " + row[tableAdress.ORSTR_IDColumn].ToString();
+                    if (row[tableAdress.ORSTR_IDColumn.ColumnName] != DBNull.Value) {
+                        dvAtf.RowFilter = "ORSTR_ID = " + row[tableAdress.ORSTR_IDColumn.ColumnName].ToString();
                         if (dvAtf.Count < 1) {
                             isLoad = false;
-                            Console.WriteLine("STR - " + row[tableAdress.ORADR_ADRESS_IDColumn].ToString() + " - " + row[tableAdress.ORADR_NOTE_ADRColumn].ToString());
+                            Console.WriteLine("STR - " + row[tableAdress.ORADR_ADRESS_IDColumn.ColumnName].ToString() + " - " + row[tableAdress.ORADR_NOTE_ADRColumn.ColumnName].ToString());
                         }
                     }
 
@@ -122,17 +122,18 @@ namespace PObjects
 
                 //Запись PRObject
                 DataSet1.CP_ASSETS_OBJECTDataTable tableAssetsObjects = dm.getDataSet1().CP_ASSETS_OBJECT;
+                TableName = tableAssetsObjects.TableName;
                 Console.WriteLine(TableName + " - " + dsTempDataSet.Tables[TableName].Rows.Count);
                 foreach (DataRow row in dsTempDataSet.Tables[TableName].Rows) {
-                    if (row[tableAssetsObjects.ORADR_ADRESS_IDColumn] != DBNull.Value) {
-                        dvAdr.RowFilter = tableAdress.ORADR_ADRESS_IDColumn.ColumnName + " = " + row[tableAssetsObjects.ORADR_ADRESS_IDColumn].ToString();
+                    if (row[tableAssetsObjects.ORADR_ADRESS_IDColumn.ColumnName] != DBNull.Value) {
+                        dvAdr.RowFilter = tableAdress.ORADR_ADRESS_IDColumn.ColumnName + " = " + row[tableAssetsObjects.ORADR_ADRESS_IDColumn.ColumnName].ToString();
                         if (dvAdr.Count < 1) {
-                            row[tableAssetsObjects.ORADR_ADRESS_IDColumn] = DBNull.Value;
-                            Console.WriteLine("PRObject - " + row[tableAssetsObjects.CPASO_NAMEColumn].ToString());
+                            row[tableAssetsObjects.ORADR_ADRESS_IDColumn.ColumnName] = DBNull.Value;
+                            Console.WriteLine("PRObject - " + row[tableAssetsObjects.CPASO_NAMEColumn.ColumnName].ToString());
                         }
                     }
-                    if (row[tableAssetsObjects.IE_GUIDColumn] == DBNull.Value) {
-                        row[tableAssetsObjects.IE_GUIDColumn] = Guid.NewGuid();
+                    if (row[tableAssetsObjects.IE_GUIDColumn.ColumnName] == DBNull.Value) {
+                        row[tableAssetsObjects.IE_GUIDColumn.ColumnName] = Guid.NewGuid();
                     }
                     dsCopyDataSet.Tables[TableName].ImportRow(row);
                 }
@@ -144,10 +145,9 @@ namespace PObjects
                     dsCopyDataSet.Tables[TableName].ImportRow(row);
                 }
 
-                //Запись Субъекта
+                //Запись Субъекта (и других субъектов файла: очистка данных удаляет их всех)
                 TableName = dm.tableSubject.TableName;
-                if (dsTempDataSet.Tables[TableName].Rows.Count > 0) {
-                    DataRow row = dsTempDataSet.Tables[TableName].Rows[0];
+                foreach (DataRow row in dsTempDataSet.Tables[TableName].Rows) {
                     dsCopyDataSet.Tables[TableName].ImportRow(row);
                 }
 
