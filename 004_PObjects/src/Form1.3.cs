@@ -166,7 +166,8 @@ namespace PObjects
             {
                 String fileName = saveFileDialog1.FileName;
                 System.IO.DirectoryInfo directoryInfoScanCopy = UnLoadScanCopy(fileName);
-                new UnloadToXML(fileName);
+                // The archive holds the whole data set, as "unload to file" writes it
+                dm.WriteXML(fileName);
 
                 System.IO.FileInfo fileInfoZip = new System.IO.FileInfo(fileName.Substring(0, fileName.Length - 4) + ".zip");
                 if (fileInfoZip.Exists)

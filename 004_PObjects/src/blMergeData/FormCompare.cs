@@ -242,7 +242,7 @@ namespace PObjects.blMergeData
             DataRow new_row = FillNewRow(tableNew, tableOld, tableOld.Rows.Find(ID_ADRESS));
             tableNew.Rows.Add(new_row);
 
-            return Convert.ToInt32(new_row[tableAdress.ORADR_ADRESS_IDColumn]);
+            return Convert.ToInt32(new_row[tableAdress.ORADR_ADRESS_IDColumn.ColumnName]);
         }
 
         /// <summary>
@@ -324,13 +324,13 @@ namespace PObjects.blMergeData
                                         // The copied address ID belongs to the source data set, so
                                         // the address is copied as well and the new row points at
                                         // the copy's key.
-                                        if (row1[tableAssetsObject.ORADR_ADRESS_IDColumn] != DBNull.Value)
+                                        if (row1[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName] != DBNull.Value)
                                         {
-                                            int id_adress = AddAdress(dsDataSet2, dsDataSet1, Convert.ToInt32(row1[tableAssetsObject.ORADR_ADRESS_IDColumn]));
-                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn] = id_adress;
+                                            int id_adress = AddAdress(dsDataSet2, dsDataSet1, Convert.ToInt32(row1[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName]));
+                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName] = id_adress;
                                         }
                                         else
-                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn] = DBNull.Value;
+                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName] = DBNull.Value;
 
                                         table2.Rows.Add(newRow);
                                         break;
@@ -627,7 +627,7 @@ namespace PObjects.blMergeData
                     // filtered view.
                     rowFind.AcceptChanges();
 
-                    int id_adress = Convert.ToInt32(rowFind[tableAssetsObject.ORADR_ADRESS_IDColumn]);
+                    int id_adress = Convert.ToInt32(rowFind[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName]);
                     string filterAdress = string.Format("{0} = {1}", changeDataSet.Tables[tableAdress.TableName].PrimaryKey[0].ColumnName, id_adress);
 
                     DataRow rowFindAdress = rowFind.GetParentRow(dm.GetParentRelations(changeDataSet.Tables[tableAssetsObject.TableName], tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName));

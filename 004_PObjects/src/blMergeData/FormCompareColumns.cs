@@ -6,8 +6,9 @@ using System.Windows.Forms;
 namespace PObjects.blMergeData
 {
     /// <summary>
-    /// Значения полей двух версий объекта рядом: слева текущее, справа загруженное. По каждому
-    /// полю выбирается, какое значение взять (по умолчанию загруженное); выбор - в listResult.
+    /// Значения полей двух версий объекта рядом: слева текущее, справа новое. По каждому полю
+    /// отмечается, взять ли новое значение (по умолчанию остается текущее, в том числе ключ
+    /// записи); выбор - в listResult.
     /// </summary>
     public class FormCompareColumns : Form
     {
@@ -24,7 +25,7 @@ namespace PObjects.blMergeData
             foreach (KeyValuePair<string, MyClass> item in left)
             {
                 string valueRight = right[item.Key].value;
-                int i = grid.Rows.Add(item.Key, item.Value.value, valueRight, true);
+                int i = grid.Rows.Add(item.Key, item.Value.value, valueRight, false);
                 // Различающиеся значения выделяются цветом
                 if (!item.Value.value.Equals(valueRight))
                     grid.Rows[i].DefaultCellStyle.BackColor = Color.MistyRose;
