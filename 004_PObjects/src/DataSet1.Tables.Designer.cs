@@ -1487,7 +1487,7 @@ namespace PObjects
         {
             public OR_ATD_ADDOBJDataTable()
             {
-                InitTable(this, "OR_ATD_ADDOBJ", "ID", "ID:i ORADT_ID:i MODIF_DATE:d IMPORT_DATE:d LOGICAL_DELETE:i AF_ADDOBJ_ID_GUID:g IE_GUID:g");
+                InitTable(this, "OR_ATD_ADDOBJ", "ID", "ID:i ORADT_ID:i MODIF_DATE:d IMPORT_DATE:d LOGICAL_DELETE:i AF_ADDOBJ_ID_GUID:g IE_GUID:g ORADT_ID_GUID:g");
             }
 
             protected override DataTable CreateInstance() { return new OR_ATD_ADDOBJDataTable(); }
@@ -2291,7 +2291,7 @@ namespace PObjects
         {
             public OR_STREET_ADDOBJDataTable()
             {
-                InitTable(this, "OR_STREET_ADDOBJ", "ID", "ID:i ORSTR_ID:i MODIF_DATE:d IMPORT_DATE:d LOGICAL_DELETE:i AF_ADDOBJ_ID_GUID:g IE_GUID:g");
+                InitTable(this, "OR_STREET_ADDOBJ", "ID", "ID:i ORSTR_ID:i MODIF_DATE:d IMPORT_DATE:d LOGICAL_DELETE:i AF_ADDOBJ_ID_GUID:g IE_GUID:g ORSTR_NAME:s ORADT_ID_GUID:g");
             }
 
             protected override DataTable CreateInstance() { return new OR_STREET_ADDOBJDataTable(); }
