@@ -16,7 +16,7 @@ namespace PObjects
         /// <summary>
         /// Работа прервана ошибкой, после которой программу нужно закрыть, предложив сохранить файл ошибок
         /// </summary>
-        public bool IsExitProgram { get; private set; }
+        public bool IsExitProgram { get; }
 
         public void setCancel(string message)
         {
@@ -27,12 +27,6 @@ namespace PObjects
         public void setMessage(string message)
         {
             Message = message;
-        }
-
-        public void setExitProgram(string message)
-        {
-            setCancel(message);
-            IsExitProgram = true;
         }
     }
 }
