@@ -7,37 +7,37 @@ using System.Windows.Forms;
 
 namespace PObjects.CommonClass.Package
 {
-		public class PartFileInfo
+	public class PartFileInfo
+	{
+		private string fileName;	
+		public List<string> listPartsFile;
+
+		public string FileName
 		{
-			private string fileName;	
-			public List<string> listPartsFile;
-
-			public string FileName
-			{
-				get { return fileName; }
-			}
-
-			public string ArchiveName {get; set;}
-
-			public PartFileInfo(string fileName)
-			{
-				this.fileName=fileName;
-				listPartsFile = new List<string>();
-			}
-
-			/// <summary>
-			/// Сшивает части из папки partsDir в архив ArchiveName в папке archiveDir, части удаляет
-			/// </summary>
-			public void MergeFile(string partsDir, string archiveDir)
-			{
-				using (FileStream archive = File.Create(Path.Combine(archiveDir, ArchiveName)))
-					foreach (string part in listPartsFile)
-						using (FileStream partStream = File.OpenRead(Path.Combine(partsDir, part)))
-							partStream.CopyTo(archive);
-				foreach (string part in listPartsFile)
-					File.Delete(Path.Combine(partsDir, part));
-			}
+			get { return fileName; }
 		}
+
+		public string ArchiveName {get; set;}
+
+		public PartFileInfo(string fileName)
+		{
+			this.fileName=fileName;
+			listPartsFile = new List<string>();
+		}
+
+		/// <summary>
+		/// Сшивает части из папки partsDir в архив ArchiveName в папке archiveDir, части удаляет
+		/// </summary>
+		public void MergeFile(string partsDir, string archiveDir)
+		{
+			using (FileStream archive = File.Create(Path.Combine(archiveDir, ArchiveName)))
+				foreach (string part in listPartsFile)
+					using (FileStream partStream = File.OpenRead(Path.Combine(partsDir, part)))
+						partStream.CopyTo(archive);
+			foreach (string part in listPartsFile)
+				File.Delete(Path.Combine(partsDir, part));
+		}
+	}
 
 	public class PackageInfo
 	{
