@@ -325,7 +325,10 @@ namespace PObjects.Forms
                     FormObject form = new FormObject(TypeObject.DocumentList, action, row_DL);
                     using (form)
                     {
-                        form.ShowDialog();
+                        // A position of a change request, once applied, gets its change rows
+                        // (what differs from the object in the register) built anew.
+                        if (form.ShowDialog() == DialogResult.OK && rowDocumnt.CP_REQUEST_UPD_TYPERow.dev_code.Equals("UpdObject"))
+                            new blMergeData.Compare_DocList_AssetsObject().Comapre((DataSet1.OR_DOCUMENT_LISTRow)row_DL.Row);
                         // The form works on row_DL itself, so a repaint is enough to show its
                         // changes.
                         dataGridView1.Refresh();
