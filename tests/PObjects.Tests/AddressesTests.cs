@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PObjects.blMergeData;
+using PObjects.ModificationDB;
+using Xunit;
+
+namespace PObjects.Tests
+{
+    /// <summary>Addresses, the whole data unloaded and loaded back, the change rows of a position; on a new database.</summary>
+    [Collection("Database")]
+    public class AddressesTests : IDisposable
+    {
+        private readonly string okpo = Guid.NewGuid().ToString("N").Substring(0, 10);
+        private readonly DM dm = DM.getInstance();
+
+        public AddressesTests()
+        {
+            GlobalFunc.CreateNewBase(okpo);
+            Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";Max Database Size=4000;";
+            dm.FillDataSet_1();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(okpo));
+        }
+
+        private DataSet1.CP_ASSETS_OBJECTRow AddObject(string name, string adress)
+        {
+            DataSet1 ds = dm.getDataSet1();
+            DataSet1.OR_ADRESSRow rowAdress = dm.CreateAdress();
+            rowAdress["ADR_FULL_ADRESS"] = adress;
+            ds.OR_ADRESS.AddOR_ADRESSRow(rowAdress);
+            DataSet1.CP_ASSETS_OBJECTRow row = ds.CP_ASSETS_OBJECT.NewCP_ASSETS_OBJECTRow();
+            row.CPASO_NAME = name;
+            row.CPCST_AMOUNT_1 = 100m;
+            row["IE_GUID"] = Guid.NewGuid();
+            row.OR_ADRESSRow = rowAdress;
+            ds.CP_ASSETS_OBJECT.AddCP_ASSETS_OBJECTRow(row);
+            return row;
+        }
+
+        private string Rows()
+        {
+            DataSet1 ds = dm.getDataSet1();
+            return string.Join("\n", ds.CP_SUBJECT.Select("", "CPSBJ_ID").Select(r => r["CPSBJ_FULL_NAME"] + " " + r["IE_GUID"])
+                .Concat(ds.CP_ASSETS_OBJECT.Select("", "CPASO_ID").Select(r => r["CPASO_NAME"] + " " + r["FULL_ADRESS"] + " " + r["IE_GUID"])));
+        }
+
+        [Fact]
+        public void UnloadThenLoadOfTheWholeDataGivesTheSameRows()
+        {
+            DataSet1.CP_SUBJECTRow subject = dm.tableSubject.NewCP_SUBJECTRow();
+            subject.CPSBJ_OKPO_CODE = okpo;
+            subject.CPSBJ_FULL_NAME = "ООО Ромашка";
+            subject["IE_GUID"] = Guid.NewGuid();
+            dm.tableSubject.AddCP_SUBJECTRow(subject);
+            AddObject("Склад", "ул. Пушкина, 1");
+            AddObject("Гараж", "ул. Пушкина, 2");
+            dm.UpdateDS();
+            dm.FillDataSet_1();
+            string before = Rows();
+            string file = Path.Combine(Path.GetTempPath(), okpo + ".xml");
+
+            // Form1: unload to a file, clear all data, load the file back
+            dm.WriteXML(file);
+            foreach (string table in new[] { "or_document", "CP_ASSETS_OBJECT", "CP_SUBJECT", "OR_ADRESS", "OR_STREET" })
+                new Modif_DB().ExecuteCommand("Delete [" + table + "];");
+            dm.FillDataSet_1();
+            Assert.Empty(dm.tableAssetsObject.Select());
+            // A failed load shows an error box: it is closed so that the test fails instead of waiting
+            using (var timer = new Timer { Interval = 500 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                timer.Start();
+                Assert.True(new LoadData().Load(new FileInfo(file)));
+            }
+            File.Delete(file);
+            dm.FillDataSet_1();
+
+            Assert.Equal(before, Rows());
+        }
+
+        [Fact]
+        public void FullAdressTextOfAnAdressRow()
+        {
+            // An address of the FIAS classifier: index, path, house, office
+            var ds = new DataSet1();
+            DataSet1.AF_ADDOBJRow fias = ds.AF_ADDOBJ.NewAF_ADDOBJRow();
+            fias["AF_PATH"] = "Республика Татарстан-->г. Казань-->ул. Пушкина";
+            ds.AF_ADDOBJ.Rows.Add(fias);
+            DataSet1.OR_ADRESSRow rowAdress = ds.OR_ADRESS.NewOR_ADRESSRow();
+            rowAdress["ORADR_POST_INDEX"] = "420111";
+            rowAdress["ORADR_HOME"] = "5";
+            rowAdress["ORADR_OFFICE"] = "12";
+            rowAdress.AF_ADDOBJRow = fias;
+            ds.OR_ADRESS.AddOR_ADRESSRow(rowAdress);
+            Assert.Equal("Индекс 420111, Республика Татарстан, г. Казань, ул. Пушкина, 5 - 12", GlobalFunc.Get_strFullAdress(rowAdress));
+
+            // The old address the editor writes, for a new row that has only its temporary key
+            dm.tableAtd.Rows.Add(2, null, null, 0, "Республика Татарстан", 2, 0, null, Guid.NewGuid());
+            dm.tableAtd.Rows.Add(3, null, null, 0, "г. Казань", 5, 0, null, Guid.NewGuid());
+            dm.tableAtf.Rows.Add(1, null, null, 0, 3, 2, Guid.NewGuid());
+            dm.tableStreet.Rows.Add(1, null, null, 0, 3, "ул. Баумана", Guid.NewGuid());
+            System.Data.DataRow row = dm.NewRow(dm.tableAdress.TableName);
+            row["ORADT_ID"] = 3;
+            row["ORSTR_ID"] = 1;
+            row["ORADR_HOME"] = "7";
+            dm.AddRow(dm.tableAdress.TableName, row);
+            Assert.Equal("Республика Татарстан, г. Казань,ул. Баумана,7", TreeFunction.AddressFullName((int)row["ORADR_ADRESS_ID"], 2));
+        }
+
+        [Fact]
+        public void PositionWithTwoChangedFieldsGivesTwoChangeRows()
+        {
+            DataSet1 ds = dm.getDataSet1();
+            DataSet1.CP_ASSETS_OBJECTRow asset = AddObject("Склад", "ул. Пушкина, 1");
+            DataSet1.OR_DOCUMENTRow document = ds.OR_DOCUMENT.NewOR_DOCUMENTRow();
+            document.CP_REQUEST_UPD_TYPERow = ds.CP_REQUEST_UPD_TYPE.FindByDevCode("UpdObject");
+            ds.OR_DOCUMENT.AddOR_DOCUMENTRow(document);
+            ds.CopyFromAssetsObject(asset, document);
+            DataSet1.OR_DOCUMENT_LISTRow position = document.GetOR_DOCUMENT_LISTRows()[0];
+            position.CPASO_NAME = "Склад №1";
+            position.CPCST_AMOUNT_1 = 150m;
+            dm.UpdateDS();
+
+            // Run twice: the second run replaces the rows of the first
+            new Compare_DocList_AssetsObject().Comapre(position);
+            new Compare_DocList_AssetsObject().Comapre(position);
+
+            Assert.Equal(new[] { "CPASO_NAME Склад Склад №1", "CPCST_AMOUNT_1 100 150" },
+                dm.tableDocumentListUpd.Select("ORDOL_ID = " + position.ORDOL_ID).Select(r => r["FISICAL_NAME"] + " " + r["ORDLU_OLD_VALUE"] + " " + r["ORDLU_NEW_VALUE"]));
+            Assert.False(dm.HasChangeDataSet());
+        }
+    }
+}
