@@ -134,5 +134,29 @@ namespace PObjects.Tests
                 dm.tableDocumentListUpd.Select("ORDOL_ID = " + position.ORDOL_ID).Select(r => r["FISICAL_NAME"] + " " + r["ORDLU_OLD_VALUE"] + " " + r["ORDLU_NEW_VALUE"]));
             Assert.False(dm.HasChangeDataSet());
         }
+
+        [Fact]
+        public void CompareShowsAnObjectWhoseValueIsEmptyInTheFile()
+        {
+            DataSet1.CP_ASSETS_OBJECTRow row = AddObject("Склад", "ул. Пушкина, 1");
+            row["CPCST_AMOUNT_1"] = DBNull.Value;
+            dm.UpdateDS();
+            string file = Path.Combine(Path.GetTempPath(), okpo + ".xml");
+            dm.WriteXML(file);
+            row.CPCST_AMOUNT_1 = 150m;
+            dm.UpdateDS();
+
+            // Form1: the compare form over the file
+            System.Data.DataSet dsComparison = dm.GetNewDataSet();
+            dsComparison.ReadXml(file);
+            File.Delete(file);
+            using (var form = new FormCompare(dsComparison))
+            {
+                form.Show();
+                System.Data.DataRow changed = Assert.Single(form.changeDataSet.Tables[dm.tableAssetsObject.TableName].Select());
+                Assert.Equal(150m, changed["CPCST_AMOUNT_1", System.Data.DataRowVersion.Original]);
+                Assert.Equal(DBNull.Value, changed["CPCST_AMOUNT_1"]);
+            }
+        }
     }
 }

@@ -367,7 +367,8 @@ namespace PObjects.blMergeData
                                             {
                                                 str1 = row1[column].ToString();
                                                 str2 = dvView[0][column.ColumnName].ToString();
-                                                if (str1 != str2) row1[column] = str2;
+                                                // An empty loaded value is stored as DBNull, as in MergeAdress
+                                                if (str1 != str2) row1[column] = str2.Equals("") ? (object)DBNull.Value : str2;
                                             }
                                     }
                                 }
