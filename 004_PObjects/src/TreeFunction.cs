@@ -213,7 +213,7 @@ namespace PObjects
             String FullName = "";
             String ParentAddrees = "";
             String separator = "";
-            // Ключ новой, еще не сохраненной строки отрицательный
+            // A new address not yet saved has a negative (temporary) key
             if (ID != 0)
             {
                 string StreetName = "";
