@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using DynamicControl.Field;
 using PObjects.Rules;
-using MCUtilitesClass;
-using PObjects.Accessory;
 using PObjects.CommonClass;
 
 namespace PObjects.Forms

@@ -1751,7 +1751,8 @@ namespace PObjects.Forms
             this.tabPage2.Controls.Add(this.DBEdit_Square_vst);
             this.tabPage2.Controls.Add(this.label22);
             this.tabPage2.Controls.Add(this.label23);
-            this.errorProvider.SetIconAlignment(this.tabPage2, System.Windows.Forms.ErrorIconAlignment.TopRight);
+            // No icon alignment on the tab page: no error is set on it, and under Mono the setting puts an
+            // error window into the TabControl, which accepts only tab pages.
             this.tabPage2.Location = new System.Drawing.Point(4, 23);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);

@@ -506,7 +506,10 @@ namespace PObjects.Forms
         private void ValidateTabPage(TabPage tabPage)
         {
             bool vld = true;
-            foreach (Control cnt in tabPage.Controls)
+            // A copy of the list: under Mono GetError adds an error window to the control's parent
+            Control[] controls = new Control[tabPage.Controls.Count];
+            tabPage.Controls.CopyTo(controls, 0);
+            foreach (Control cnt in controls)
                 if (!string.IsNullOrEmpty(errorProvider.GetError(cnt)))
                 {
                     vld = false;
