@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BackupLogs;
-using PObjects.Dictionaries.Print;
 
 namespace PObjects.blMergeData
 {
@@ -243,7 +242,7 @@ namespace PObjects.blMergeData
             DataRow new_row = FillNewRow(tableNew, tableOld, tableOld.Rows.Find(ID_ADRESS));
             tableNew.Rows.Add(new_row);
 
-            return Convert.ToInt32(new_row[tableAdress.ORADR_ADRESS_IDColumn]);
+            return Convert.ToInt32(new_row[tableAdress.ORADR_ADRESS_IDColumn.ColumnName]);
         }
 
         /// <summary>
@@ -325,13 +324,13 @@ namespace PObjects.blMergeData
                                         // The copied address ID belongs to the source data set, so
                                         // the address is copied as well and the new row points at
                                         // the copy's key.
-                                        if (row1[tableAssetsObject.ORADR_ADRESS_IDColumn] != DBNull.Value)
+                                        if (row1[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName] != DBNull.Value)
                                         {
-                                            int id_adress = AddAdress(dsDataSet2, dsDataSet1, Convert.ToInt32(row1[tableAssetsObject.ORADR_ADRESS_IDColumn]));
-                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn] = id_adress;
+                                            int id_adress = AddAdress(dsDataSet2, dsDataSet1, Convert.ToInt32(row1[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName]));
+                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName] = id_adress;
                                         }
                                         else
-                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn] = DBNull.Value;
+                                            newRow[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName] = DBNull.Value;
 
                                         table2.Rows.Add(newRow);
                                         break;
@@ -368,7 +367,8 @@ namespace PObjects.blMergeData
                                             {
                                                 str1 = row1[column].ToString();
                                                 str2 = dvView[0][column.ColumnName].ToString();
-                                                if (str1 != str2) row1[column] = str2;
+                                                // An empty loaded value is stored as DBNull, as in MergeAdress
+                                                if (str1 != str2) row1[column] = str2.Equals("") ? (object)DBNull.Value : str2;
                                             }
                                     }
                                 }
@@ -628,7 +628,7 @@ namespace PObjects.blMergeData
                     // filtered view.
                     rowFind.AcceptChanges();
 
-                    int id_adress = Convert.ToInt32(rowFind[tableAssetsObject.ORADR_ADRESS_IDColumn]);
+                    int id_adress = Convert.ToInt32(rowFind[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName]);
                     string filterAdress = string.Format("{0} = {1}", changeDataSet.Tables[tableAdress.TableName].PrimaryKey[0].ColumnName, id_adress);
 
                     DataRow rowFindAdress = rowFind.GetParentRow(dm.GetParentRelations(changeDataSet.Tables[tableAssetsObject.TableName], tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName));
