@@ -222,7 +222,7 @@ namespace PObjects.Forms
                 dm.tableAdress.Rows.Add(r);
                 vRowObject[ORADR_ADRESS_IDColumn.ColumnName] = r[dm.tableAdress.ORADR_ADRESS_IDColumn];
             }
-            FormAdress f = new FormAdress(r);
+            FormSingleAddress f = new FormSingleAddress(r);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 Edit_ADR.Text = r[dm.tableAdress.ORADR_NOTE_ADRColumn].ToString();
