@@ -7,22 +7,17 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using PObjects.Forms;
+using PObjects.Forms.Search;
 using PObjects;
-using LoadXML;
-using CP_CoreExtension;
 using BackupLogs;
-using DataUnLoad;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Text;
 using PObjects.Actions;
 using PObjects.CommonClass;
-using PObjects.MarshalByValue;
 using PObjects.blLoadUnload;
 using MailLib;
 using PObjects.blMail;
-using PObjects.Actions.FastReports;
-using PObjects.Actions.RPT;
 using System.Linq;
 
 namespace PObjects

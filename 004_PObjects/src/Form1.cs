@@ -399,6 +399,9 @@ namespace PObjects
 
     private void Form1_Shown( object sender, EventArgs e )
     {
+      // Under Mono, Shown also comes after the form has closed itself in Load.
+      if( isExit )
+        return;
       PereschetCost();
     }
 

@@ -42,7 +42,7 @@ namespace PObjects.Forms
         private Int32 Revise;
         private DataRowView rowView = null;
         private DataView dv = null;
-        private Dictionary<string, ControlColumn> listMF = new Dictionary<string, ControlColumn>();
+        internal Dictionary<string, ControlColumn> listMF = new Dictionary<string, ControlColumn>();
         /// <summary>
         /// Holds only the combo bindings; disableBinding and EnabledBinding walk this list.
         /// </summary>
@@ -543,7 +543,7 @@ namespace PObjects.Forms
             }
         }
 
-        private void InitializeDataBase()
+        internal void InitializeDataBase()
         {
             Logger.LogDegug("Инициализация БД");
             try
@@ -606,7 +606,7 @@ namespace PObjects.Forms
 
 
 
-        private void CreateSubject()
+        internal void CreateSubject()
         {
             DataRow r = dm.tableSubject.Rows[0];
         }
