@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 
 namespace PObjects
@@ -32,48 +33,70 @@ namespace PObjects
             return Path.Combine(GetPath_Log(), kind + ".log");
         }
 
-        #region База данных
+        #region Обмен: файлы и сообщения
 
         /// <summary>
-        /// Файл базы данных прежнего вида: одна база в папке DataBase программы.
+        /// Копирует файл в папку destDir под тем же именем (файл с таким именем заменяется).
         /// </summary>
-        public static string GetFullPath_Database()
+        public static void CopyFile(string sourceFile, string destDir)
         {
-            return Path.Combine(GetPath_Program(), "DataBase", "DataBase_1.sdf");
+            File.Copy(sourceFile, Path.Combine(destDir, Path.GetFileName(sourceFile)), true);
         }
 
         /// <summary>
-        /// Файл базы данных ОКПО в той же папке.
+        /// Копирует все файлы папки sourceDir (если она есть) в папку destDir.
         /// </summary>
-        public static string GetFullPath_DatabaseOKPO(string okpo)
+        public static void CopyAllFiles(string sourceDir, string destDir)
         {
-            return Path.Combine(GetPath_Program(), "DataBase", "DataBase_" + okpo + ".sdf");
+            if (!Directory.Exists(sourceDir))
+                return;
+            Directory.CreateDirectory(destDir);
+            foreach (string file in Directory.GetFiles(sourceDir))
+                CopyFile(file, destDir);
         }
 
         /// <summary>
-        /// Создает файл новой базы данных ОКПО (null - базы прежнего вида) по схеме последней версии.
+        /// Восстанавливает GUID в именах файлов скан-копий объектов: имя файла начинается с IE_GUID
+        /// объекта; файл с другим GUID в начале имени переименовывается, а имя в объекте меняется.
         /// </summary>
-        public static void CreateNewBase(string okpo)
+        public static void UpdateGuidInFile()
         {
-            string path = okpo == null ? GetFullPath_Database() : GetFullPath_DatabaseOKPO(okpo);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            string connectionString = "Data Source=" + path + ";Max Database Size=4000;";
-            new System.Data.SqlServerCe.SqlCeEngine(connectionString).CreateDatabase();
-
-            string script;
-            using (var reader = new StreamReader(typeof(GlobalFunc).Assembly.GetManifestResourceStream("PObjects.SQLScripts.CreateDataBase.sql")))
-                script = reader.ReadToEnd();
-            using (var connection = new System.Data.SqlServerCe.SqlCeConnection(connectionString))
+            string path = GetPath_ScanCopy();
+            DataSet1.CP_ASSETS_OBJECTDataTable table = DM.getInstance().tableAssetsObject;
+            DataColumn[] columns = { table.CPASC_FILE_NAMEColumn, table.CPASC_RT_FILE_NAMEColumn, table.CPASO_FILE_NAMEColumn };
+            foreach (DataSet1.CP_ASSETS_OBJECTRow row in table)
             {
-                connection.Open();
-                using (var transaction = connection.BeginTransaction())
+                if (row.RowState == DataRowState.Deleted || row.IsNull("IE_GUID"))
+                    continue;
+                foreach (DataColumn column in columns)
                 {
-                    foreach (string statement in script.Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries))
-                        if (statement.Trim().Length > 0)
-                            new System.Data.SqlServerCe.SqlCeCommand(statement, connection) { Transaction = transaction }.ExecuteNonQuery();
-                    transaction.Commit();
+                    string fileName = row[column] as string;
+                    if (string.IsNullOrEmpty(fileName) || fileName.IndexOf('_') < 0)
+                        continue;
+                    string newName = row["IE_GUID"] + fileName.Substring(fileName.IndexOf('_'));
+                    if (newName != fileName && File.Exists(Path.Combine(path, fileName)))
+                    {
+                        File.Move(Path.Combine(path, fileName), Path.Combine(path, newName));
+                        row[column] = newName;
+                    }
                 }
             }
+        }
+
+        /// <summary>
+        /// Сообщение о том, что новую версию программы нужно установить вручную.
+        /// </summary>
+        public static string getMessageUpdateProgram()
+        {
+            return "Получено обновление программы, которое необходимо установить вручную.\r\nРабота программы будет завершена. Установите новую версию программы и запустите ее снова.";
+        }
+
+        /// <summary>
+        /// Вопрос перед закрытием программы после ошибки: сохранить файл ошибок.
+        /// </summary>
+        public static string getMessageExitProgram()
+        {
+            return "При работе программы произошла ошибка, работа программы будет завершена.\r\nСохранить файл ошибок для передачи в службу технической поддержки?";
         }
 
         #endregion
