@@ -173,5 +173,16 @@ namespace PObjects
             isExit = true;
             Close();
         }
+
+        /// <summary>
+        /// Mono перед закрытием окна проверяет (Validating) все его поля, .NET - только активное. Поле
+        /// "Данные на дату" карточки без данных проверку не проходит, и окно не закрылось бы никогда:
+        /// отмена закрытия проверкой полей снимается, о несохраненных данных спросит Form1_FormClosing.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+            base.OnFormClosing(e);
+        }
     }
 }

@@ -31,6 +31,7 @@ namespace PObjects.Forms
         {
             Label label = new Label { Text = "Базы данных ОКПО:", AutoSize = true, Location = new Point(12, 9) };
             lbOKPO.SetBounds(12, 28, 300, 160);
+            lbOKPO.FormattingEnabled = true;
             lbOKPO.Format += (s, e) => e.Value = ((OKPOInfo)e.ListItem).OKPO + "  " + ((OKPOInfo)e.ListItem).Mail;
             lbOKPO.SelectedIndexChanged += (s, e) => btnOpen.Enabled = btnUpdate.Enabled = lbOKPO.SelectedItem != null;
             lbOKPO.DoubleClick += (s, e) => { if (lbOKPO.SelectedItem != null) Finish(Action.Open); };

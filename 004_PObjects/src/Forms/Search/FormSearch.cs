@@ -27,6 +27,7 @@ namespace PObjects.Forms.Search
             cbOperation.SetBounds(100, 12, 260, 21);
             foreach (string[] op in columnType == typeof(string) ? textOperations : valueOperations)
                 cbOperation.Items.Add(op);
+            cbOperation.FormattingEnabled = true;
             cbOperation.Format += (s, e) => e.Value = ((string[])e.ListItem)[0];
             cbOperation.SelectedIndexChanged += (s, e) => tbValue.Enabled = ((string[])cbOperation.SelectedItem)[1].Contains("{0}");
             cbOperation.SelectedIndex = 0;
