@@ -388,5 +388,14 @@ namespace PObjects
         }
 
         #endregion
+
+        /// <summary>
+        /// Папка входящей почты ОКПО: PATH_IMP_EXP\okpo\Import\1_Mail (как у ImportData).
+        /// </summary>
+        public static string GetPath_MailInbox()
+        {
+            SettingProgram setting = SettingProgram.Setting;
+            return Path.Combine(setting.PATH_IMP_EXP, setting.okpo, "Import", "1_Mail");
+        }
     }
 }
