@@ -1,0 +1,147 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using PObjects.CommonClass;
+using PObjects.Forms;
+using Xunit;
+
+namespace PObjects.Tests
+{
+    /// <summary>The subject card and the applications (заявления) on a new database of their own.</summary>
+    [Collection("Database")]
+    public class ApplicationsTests : IDisposable
+    {
+        private readonly string okpo = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly DM dm = DM.getInstance();
+        private readonly DataSet1.CP_SUBJECTRow subject;
+
+        public ApplicationsTests()
+        {
+            GlobalFunc.CreateNewBase(okpo);
+            Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";Max Database Size=4000;";
+            dm.FillDataSet_1();
+            SettingProgram.Setting.okpo = okpo;
+            foreach (int id in new[] { 2, 10 })
+            {
+                DataSet1.CP_LEGAL_MODERow mode = dm.tableLegalMode.NewCP_LEGAL_MODERow();
+                mode["CPLGM_ID"] = id;
+                mode["CPLGM_NAME"] = "Режим " + id;
+                dm.tableLegalMode.AddCP_LEGAL_MODERow(mode);
+            }
+            subject = dm.tableSubject.NewCP_SUBJECTRow();
+            subject.CPSBJ_OKPO_CODE = okpo;
+            subject.CPSBJ_FULL_NAME = "ГБУ Ромашка";
+            subject["CPLGM_ID"] = 2;
+            subject["IE_GUID"] = Guid.NewGuid();
+            dm.tableSubject.AddCP_SUBJECTRow(subject);
+            dm.UpdateDS();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(okpo));
+        }
+
+        [Fact]
+        public void NewApplicationWithTwoPositionsIsSavedAndReadBack()
+        {
+            foreach (string name in new[] { "Склад", "Гараж" })
+            {
+                DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+                asset.CPASO_NAME = name;
+                asset["CPCST_AMOUNT_1"] = 1000m;
+                asset["IE_GUID"] = Guid.NewGuid();
+                dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+            }
+            dm.UpdateDS();
+
+            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", dm.tableAssetsObject.ToArray()))
+            {
+                var row = (DataSet1.OR_DOCUMENTRow)form.viewDocument[0].Row;
+                row.ORDOC_CODE = "15-р";
+                dm.SaveDocument(row);
+            }
+
+            dm.FillDataSet_1();
+            DataSet1.OR_DOCUMENTRow read = dm.tableDocument.Single();
+            Assert.Equal(new object[] { "15-р", "DelObject", "Project", 2000m },
+                new object[] { read.ORDOC_CODE, read.CP_REQUEST_UPD_TYPERow.dev_code, read.GR_DECISION_TYPERow.dev_code, read["ORDOC_COST_FULL"] });
+            Assert.Equal(new[] { "Гараж", "Склад" }, read.GetOR_DOCUMENT_LISTRows().Select(p => (string)p["CPASO_NAME"]).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void SubjectCardRulesRejectAWrongValueAndAcceptARightOne()
+        {
+            using (var form = new Form())
+            {
+                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
+                form.Controls.Add(card);
+                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
+                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
+                card.Init_AllDataBinding(false);
+                form.Show();
+                string message;
+
+                // MF_MaxLength (exact length) over MF_NotNull
+                ControlColumn inn = card.listMF["CP_SUBJECT.CPSBJ_INN"];
+                inn.control.Text = "";
+                Assert.False(inn.Check_MF(out message));
+                Assert.Equal("Обязательное поле не заполнено", message);
+                inn.control.Text = "12345";
+                Assert.False(inn.Check_MF(out message));
+                Assert.Equal("Длина не равна 10", message);
+                inn.control.Text = "1234567890";
+                Assert.True(inn.Check_MF(out message));
+
+                // The decision number is needed unless the legal mode (MF_Equals) is 10
+                ControlColumn code = card.listMF["CP_SUBJECT.ORDOC_CODE_LGM"];
+                Assert.False(code.Check_MF(out message));
+                subject["CPLGM_ID"] = 10;
+                ((ComboBox)card.listMF["CP_SUBJECT.CPLGM_ID"].control).DataBindings[0].ReadValue();
+                Assert.True(code.Check_MF(out message));
+
+                // The card as a whole: the unfilled required fields fail it
+                Assert.False(card.CheckControl());
+            }
+        }
+
+        [Fact]
+        public void DateOutOfRangeIsRejected()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                var box = new MaskedTextBox { Text = "31.12.1759" };
+                Assert.False(GlobalFunc.CheckDateMinMax(box));
+                Assert.Equal("Дата не может быть раньше 01.01.1760.", box.Tag);
+                string message;
+                Assert.False(GlobalFunc.CheckDateMinMax(DateTime.Today.AddDays(1).ToString("dd.MM.yyyy"), out message));
+                Assert.True(GlobalFunc.CheckDateMinMax("01.01.1760", out message));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void FailedWorkClosesTheProgressWithItsMessage()
+        {
+            using (var worker = new BackgroundWorker())
+            using (var progress = new FormProgress(worker, "Выполнение", ""))
+            {
+                worker.DoWork += (sender, e) => { throw new InvalidOperationException("Нет связи"); };
+                worker.RunWorkerAsync();
+                Assert.Equal(DialogResult.Cancel, progress.ShowDialog());
+                Assert.True(progress.result.isCancel);
+                Assert.Equal("Нет связи", progress.result.Message);
+            }
+        }
+    }
+}
