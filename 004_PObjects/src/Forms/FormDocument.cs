@@ -475,8 +475,9 @@ namespace PObjects.Forms
             // With OnValidation, a partly typed date reaches the row only after Validating passes.
             // The date handlers rely on this to reject or clear a value before it is stored.
             Binding binding = new Binding("Text", vRowDocument, member, false, DataSourceUpdateMode.OnValidation);
-            // Поле только для чтения значение не меняет (под Mono проверка полей пишет в строку и их
-            // текст, у дат - без секунд)
+            // Пустая дата - DBNull; поле только для чтения значение не меняет (под Mono проверка
+            // полей пишет в строку и их текст, у дат - без секунд)
+            binding.Parse += new ConvertEventHandler(bindingORDOC_DATE_Parse);
             binding.Parse += (sender, e) => { if (mtb.ReadOnly) e.Value = vRowDocument[member]; };
             mtb.DataBindings.Add(binding);
         }
