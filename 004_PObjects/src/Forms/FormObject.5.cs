@@ -38,10 +38,12 @@ namespace PObjects.Forms
             return rowFile == null || rowFile.IsORDCD_FILE_NAMENull() ? "" : rowFile.ORDCD_FILE_NAME;
         }
 
+        /// <summary>
+        /// Привязка поля ввода к столбцу строки, как у остальных полей карточки (свойство Text)
+        /// </summary>
         private void InitBindingTextBox(TextBox control, string propertyName, DataRowView dataSource, string dataMember)
         {
-            GlobalFunc.InitKeyPress(control, dataSource.DataView.Table.Columns[dataMember].DataType);
-            control.DataBindings.Add(new Binding(propertyName, dataSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            PObjects.CommonClass.InitBindings.TextBox(control, dataSource, dataMember);
         }
 
         private void Table_RowChanging(object sender, DataRowChangeEventArgs e)
@@ -91,7 +93,15 @@ namespace PObjects.Forms
             vRowObject.CancelEdit();
             DataRow row = vRowObject.Row;
             if (stateOnOpen == DataRowState.Modified)
-                row.ItemArray = valuesOnOpen;
+            {
+                row.BeginEdit();
+                foreach (DataColumn column in row.Table.Columns)
+                {
+                    if (!column.ReadOnly)
+                        row[column] = valuesOnOpen[column.Ordinal];
+                }
+                row.EndEdit();
+            }
             else if (row.RowState != DataRowState.Detached)
             {
                 if (row is DataSet1.OR_DOCUMENT_LISTRow)
@@ -222,7 +232,7 @@ namespace PObjects.Forms
                 dm.tableAdress.Rows.Add(r);
                 vRowObject[ORADR_ADRESS_IDColumn.ColumnName] = r[dm.tableAdress.ORADR_ADRESS_IDColumn];
             }
-            FormAdress f = new FormAdress(r);
+            FormSingleAddress f = new FormSingleAddress(r);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 Edit_ADR.Text = r[dm.tableAdress.ORADR_NOTE_ADRColumn].ToString();
