@@ -132,7 +132,7 @@ namespace PObjects.Forms
             {
                 builderRule.Verify();
             }
-            catch (Exception ex)
+            catch (PObjects.CommonClass.ExceptionPObject ex)
             {
                 ShowMessageDialog.ShowWarning(ex.Message);
                 return;
