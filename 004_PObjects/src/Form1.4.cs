@@ -175,14 +175,13 @@ namespace PObjects
         }
 
         /// <summary>
-        /// Mono перед закрытием окна проверяет (Validating) все его поля, .NET - только активное. Поле
-        /// "Данные на дату" карточки без данных проверку не проходит, и окно не закрылось бы никогда:
-        /// отмена закрытия проверкой полей снимается, о несохраненных данных спросит Form1_FormClosing.
+        /// Mono перед закрытием окна проверяет все его поля (ValidateChildren), .NET - только активное. Поле
+        /// "Данные на дату" карточки без данных проверку не проходит, и окно не закрылось бы: все поля
+        /// окна разом не проверяются.
         /// </summary>
-        protected override void OnFormClosing(FormClosingEventArgs e)
+        public override bool ValidateChildren()
         {
-            e.Cancel = false;
-            base.OnFormClosing(e);
+            return true;
         }
     }
 }

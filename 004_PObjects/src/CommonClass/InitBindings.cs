@@ -84,6 +84,9 @@ namespace PObjects.CommonClass
             // управление допустимыми для ввода символами
             tb.DataBindings.Clear();
             GlobalFunc.InitKeyPress(tb, type);
+            // Empty text is an empty value, as .NET takes NullValue (""); Mono would parse "" as a
+            // number and fail already when the binding shows an empty field.
+            b.Parse += (sender, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
             if (type == Type.GetType("System.Decimal"))
             {
                 // Two decimals with group separators, for example 1234.5 shows as "1 234,50" under
