@@ -18,6 +18,8 @@ namespace System.Data.SqlServerCe
         private static readonly Regex deleteWithoutFrom = new Regex(@"^\s*DELETE\s+(?!FROM\b)", Options);
         // "ALTER TABLE [T] ADD COLUMN a INT, b INT" adds several columns; SQLite takes one an ALTER.
         private static readonly Regex addColumns = new Regex(@"^\s*(ALTER\s+TABLE\s+\S+\s+ADD)\s+(?:COLUMN\s+)?(?!CONSTRAINT\b)(.*?)[\s;]*$", Options);
+        // "a + ' '" joins text in SQL CE; SQLite's "+" only adds (text counts as 0), its join is "||".
+        private static readonly Regex literalOrPlus = new Regex(@"'(?:[^']|'')*'|\+", Options);
 
         internal static string Translate(string sql)
         {
@@ -26,6 +28,7 @@ namespace System.Data.SqlServerCe
             sql = defaultCall.Replace(sql, "DEFAULT ($1)");
             sql = lastIdentity.Replace(sql, "last_insert_rowid()");
             sql = deleteWithoutFrom.Replace(sql, "$0FROM ");
+            sql = literalOrPlus.Replace(sql, m => m.Value == "+" && (Beside(sql, m.Index - 1, -1) == '\'' || Beside(sql, m.Index + 1, 1) == '\'') ? "||" : m.Value);
             Match add = addColumns.Match(sql);
             if (add.Success)
             {
@@ -34,6 +37,14 @@ namespace System.Data.SqlServerCe
                     sql = String.Join("\n", columns.ConvertAll(c => add.Groups[1].Value + " COLUMN " + c.Trim() + ";"));
             }
             return sql;
+        }
+
+        /// <summary>The first character from i on, going by step, that is not a space.</summary>
+        private static char Beside(string text, int i, int step)
+        {
+            for (; i >= 0 && i < text.Length; i += step)
+                if (!char.IsWhiteSpace(text[i])) return text[i];
+            return ' ';
         }
 
         private static List<string> SplitTopLevel(string text)
