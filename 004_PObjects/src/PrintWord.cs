@@ -896,9 +896,6 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
                     }
                     //Итоги
                     if (doSendReport(bw, a_His_CurPos, "Завершение...")) return;
-                    wordApp.Selection.MoveRight(
-                        Unit: Word.WdUnits.wdCharacter,
-                        Count: 1);
                     doPrintTotal2(wordApp, dvQObject, "ИТОГО: ", "");
                 }
                 this.doPrintFIO2(wordApp, drSubject);
