@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using ClosedXML.Excel;
 using PObjects.Actions;
+using PObjects.Reports;
 using Xunit;
 
 namespace PObjects.Tests
@@ -77,6 +79,80 @@ namespace PObjects.Tests
             var error = Assert.Throws<Exception>(() => new LoadFromEXCEL().Load(file));
             Assert.Equal("Ошибка при получении данных из Excel.", error.Message);
             Assert.Equal("Строка (3); Колонка (Стоимость) Значение (двести)", error.InnerException.Message);
+        }
+    }
+
+    /// <summary>The application printed to Excel ("Печать заявления"), on a new database of its own.</summary>
+    [Collection("Database")]
+    public class PrintDocumentExcelTests : IDisposable
+    {
+        private readonly string okpo = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly DM dm = DM.getInstance();
+
+        public PrintDocumentExcelTests()
+        {
+            GlobalFunc.CreateNewBase(okpo);
+            Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";Max Database Size=4000;";
+            dm.FillDataSet_1();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(okpo));
+        }
+
+        private DataSet1.OR_DOCUMENTRow AddDocument(string requestType, params string[] positions)
+        {
+            DataSet1.OR_DOCUMENTRow document = dm.tableDocument.NewOR_DOCUMENTRow();
+            document.IE_GUID = Guid.NewGuid();
+            document.CP_REQUEST_UPD_TYPERow = dm.tableRequestUpdType.FindByDevCode(requestType);
+            dm.tableDocument.AddOR_DOCUMENTRow(document);
+            foreach (string name in positions)
+            {
+                DataSet1.OR_DOCUMENT_LISTRow position = dm.tableDocumentList.NewOR_DOCUMENT_LISTRow();
+                position.IE_GUID = Guid.NewGuid();
+                position.OR_DOCUMENTRow = document;
+                position.CPASO_NAME = name;
+                position.CPCST_AMOUNT_1 = 1000m;
+                dm.tableDocumentList.AddOR_DOCUMENT_LISTRow(position);
+            }
+            return document;
+        }
+
+        [Fact]
+        public void ApplicationWithTwoPositionsIsWrittenWithItsTotals()
+        {
+            DataSet1.OR_DOCUMENTRow document = AddDocument("DelObject", "Склад", "Гараж");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Office");
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder);
+            using (var print = new PrintDocumentExcel(document))
+            {
+                Assert.True(print.Prinat());
+            }
+
+            // The stand-in writes the workbook shown to the user into the folder Office
+            string file = Directory.GetFiles(folder).Except(before).Single();
+            using (var book = new XLWorkbook(file))
+            {
+                IXLWorksheet sheet = book.Worksheet(1);
+                // Captions in row 15, their numbers in 16, the positions from 17, then the totals
+                Assert.Equal(new[] { "Склад", "Гараж", "ИТОГО:" },
+                    new[] { "B17", "B18", "A19" }.Select(a => sheet.Cell(a).GetString()));
+                Assert.Equal(new[] { "COUNTA(B17:B18)", "SUM(O17:O18)", "SUM(P17:P18)" },
+                    new[] { "B19", "O19", "P19" }.Select(a => sheet.Cell(a).FormulaA1));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ApplicationOfAnotherKindIsNotPrinted()
+        {
+            // The form shows its warning only if Dispose does not fail after the refusal
+            using (var print = new PrintDocumentExcel(AddDocument("UpdSubject")))
+            {
+                Assert.False(print.Prinat());
+            }
         }
     }
 }
