@@ -36,7 +36,10 @@ namespace PObjects.Forms
             grid.RowHeadersVisible = false;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.DataSource = list;
+            Button btnClose = new Button { Text = "Закрыть", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
             Controls.Add(grid);
+            Controls.Add(btnClose);
+            CancelButton = btnClose;
 
             Text = "Перечень объектов по типам";
             StartPosition = FormStartPosition.CenterParent;
