@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PObjects.CommonClass;
+using PObjects.Forms;
+using Xunit;
+
+namespace PObjects.Tests
+{
+    /// <summary>
+    /// The start of the program through Form1's own Load, its dialogs answered as a user would. In the
+    /// "Database" collection (they set the database of the program); they also write Props.xml, which only
+    /// SettingsTests ("Props") touch.
+    /// </summary>
+    [Collection("Database")]
+    public class StartTests : IDisposable
+    {
+        private readonly string okpo = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "pobjects-start-" + Guid.NewGuid().ToString("N"));
+        private static readonly string props = Path.Combine(GlobalFunc.GetPath_Program(), "Props.xml");
+        private readonly Timer timer = new Timer { Interval = 100 };
+
+        public StartTests()
+        {
+            Directory.CreateDirectory(dir);
+            File.Delete(props);
+            File.Delete(GlobalFunc.GetFullPath_Database());
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            File.Delete(props);
+            File.Delete(GlobalFunc.GetFullPath_Database());
+            File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(okpo));
+            Directory.Delete(dir, true);
+            Common.isUpdateProgram = false;
+        }
+
+        /// <summary>
+        /// Shows Form1 (its Load is the whole start) and answers each dialog: the OKPO settings with the
+        /// test's OKPO and folder (mail off), the database list with "Открыть", a question with "No".
+        /// </summary>
+        private Form1 Start()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FormInitOKPO init = form as FormInitOKPO;
+                    if (init != null)
+                    {
+                        init.setting.OKPO = okpo;
+                        init.setting.PathImpExp = dir;
+                        init.setting.UseMail = false;
+                        init.DialogResult = DialogResult.OK;
+                    }
+                    else if (form is FormSelectDB || form.GetType().Name == "MessageBoxForm")
+                    {
+                        Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Открыть" || b.Text == "No")
+                                     ?? form.Controls.OfType<Button>().First();
+                        button.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            Form1 form1 = new Form1();
+            try
+            {
+                form1.Show();
+            }
+            catch (ObjectDisposedException)
+            {
+                // Mono goes on showing a form that closed itself in Load
+            }
+            Application.DoEvents();
+            return form1;
+        }
+
+        [Fact]
+        public void FirstStartMovesTheDatabaseToItsOKPOAndAsksForARestart()
+        {
+            Form1 form1 = Start();
+
+            Assert.True(form1.IsDisposed);
+            Assert.True(Common.isUpdateProgram);
+            Props pr = new Props();
+            pr.ReadXml();
+            Assert.True(pr.Fields.IsUpdateMultiOKPO);
+            Assert.Equal(okpo, pr.Fields.listOKPO.Single().OKPO);
+            Assert.True(File.Exists(GlobalFunc.GetFullPath_DatabaseOKPO(okpo)));
+            Assert.True(Directory.Exists(Path.Combine(dir, okpo, "Import", "3_Data")));
+        }
+
+        [Fact]
+        public void SecondStartOpensTheChosenDatabase()
+        {
+            GlobalFunc.CreateNewBase(okpo);
+            Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";";
+            DM dm = DM.getInstance();
+            dm.FillDataSet_1();
+            SettingProgram.Setting.FillSetting(okpo, dir, false, new Utils.DTO_SettingMail());
+            DataSet1.CP_SUBJECTRow subject = dm.tableSubject.NewCP_SUBJECTRow();
+            subject.CPSBJ_OKPO_CODE = okpo;
+            subject.CPSBJ_FULL_NAME = "ООО Ромашка";
+            subject["IE_GUID"] = Guid.NewGuid();
+            dm.tableSubject.AddCP_SUBJECTRow(subject);
+            dm.UpdateDS();
+            Properties.Settings.Default["Database1ConnectionString"] = "";
+            Props pr = new Props();
+            pr.Fields.IsUpdateMultiOKPO = true;
+            pr.Fields.listOKPO.Add(new OKPOInfo(okpo, "subject@pobjects.test", GlobalFunc.GetFullPath_DatabaseOKPO(okpo)));
+            pr.WriteXml();
+
+            Form1 form1 = Start();
+            try
+            {
+                Assert.False(form1.IsDisposed);
+                Assert.Contains(GlobalFunc.GetFullPath_DatabaseOKPO(okpo), (string)Properties.Settings.Default["Database1ConnectionString"]);
+                pr.ReadXml();
+                Assert.Equal(okpo, pr.Fields.LastWorkOKPO);
+                Assert.Equal(6, pr.Fields.listOKPO.Single().Version);
+            }
+            finally
+            {
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
+    }
+}
