@@ -696,6 +696,8 @@ namespace PObjects.blLoadUnload
                     System.Net.Mail.MailAddress toMail = new System.Net.Mail.MailAddress(setting.EMAIL_FENTEBEX, "МЗИО");
                     System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(fromMail, toMail);
                     message.Subject = "ru.kazan.fentebex";
+                    // Mono's SmtpClient sends a letter with attachments only with a body.
+                    message.Body = "";
 
                     // The content type is given as zip for every file, including .pxx parts and
                     // .otv replies.
