@@ -696,6 +696,9 @@ namespace PObjects.blLoadUnload
                     System.Net.Mail.MailAddress toMail = new System.Net.Mail.MailAddress(setting.EMAIL_FENTEBEX, "МЗИО");
                     System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage(fromMail, toMail);
                     message.Subject = "ru.kazan.fentebex";
+                    // An empty text, as in the Exchange letter: Mono's SmtpClient fails on a letter
+                    // with attachments and no text.
+                    message.Body = "";
 
                     // The content type is given as zip for every file, including .pxx parts and
                     // .otv replies.
