@@ -27,7 +27,7 @@ namespace PObjects.Tests
         }
 
         /// <summary>Opens a new database as the program does at start, its exchange folders under dir.</summary>
-        private string OpenNewBase()
+        internal string OpenNewBase()
         {
             string okpo = Guid.NewGuid().ToString("N").Substring(0, 10);
             okpos.Add(okpo);
@@ -65,7 +65,7 @@ namespace PObjects.Tests
         }
 
         /// <summary>An application with the subject's new card and two objects, each with its address.</summary>
-        private DataSet1.OR_DOCUMENTRow AddApplication()
+        internal DataSet1.OR_DOCUMENTRow AddApplication()
         {
             DataSet1.OR_DOCUMENTRow document = dm.tableDocument.NewOR_DOCUMENTRow();
             document.ORDOC_CODE = "15";
@@ -94,7 +94,7 @@ namespace PObjects.Tests
             return document;
         }
 
-        private static string Text(DataSet1.OR_DOCUMENTRow document)
+        internal static string Text(DataSet1.OR_DOCUMENTRow document)
         {
             var subject = document.GetCP_SUBJECT_CHANGERows().Single();
             return string.Join("; ", new[] { document.ORDOC_CODE + " " + document.ORDOC_DATE.ToShortDateString(),
