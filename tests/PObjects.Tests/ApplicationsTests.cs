@@ -26,13 +26,6 @@ namespace PObjects.Tests
             Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";Max Database Size=4000;";
             dm.FillDataSet_1();
             SettingProgram.Setting.okpo = okpo;
-            foreach (int id in new[] { 2, 10 })
-            {
-                DataSet1.CP_LEGAL_MODERow mode = dm.tableLegalMode.NewCP_LEGAL_MODERow();
-                mode["CPLGM_ID"] = id;
-                mode["CPLGM_NAME"] = "Режим " + id;
-                dm.tableLegalMode.AddCP_LEGAL_MODERow(mode);
-            }
             subject = dm.tableSubject.NewCP_SUBJECTRow();
             subject.CPSBJ_OKPO_CODE = okpo;
             subject.CPSBJ_FULL_NAME = "ГБУ Ромашка";
