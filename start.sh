@@ -7,7 +7,7 @@ exe=004_PObjects/bin/Debug/net48/PObjects.exe
 if [ ! -f "$exe" ] || [ -n "$(find 00*_* stubs -name '*.cs' -newer "$exe" | head -1)" ]; then
     dotnet build PObjects.sln -nologo -v q
 fi
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=ru_RU.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
     exec mono "$exe" "$@"
 fi

@@ -7,7 +7,7 @@ dotnet build PObjects.sln -nologo -v q
 bash stubs/mailserver/start.sh
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 results=$(mktemp -d)
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=ru_RU.UTF-8
 status=0
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/PObjects.Tests/bin/Debug/net48/PObjects.Tests.dll -xml "$results/results.xml" "$@" || status=$?

@@ -484,6 +484,10 @@ namespace PObjects
 
         private void btnAvtoUpdateAdr_ALL_Click(object sender, EventArgs e)
         {
+            // Соответствие старых адресов и адресов ФИАС берётся из файла, который выбирает пользователь
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            PObjects.blAdress.AvtoUpdateAdress.LoadData(openFileDialog1.FileName);
             PObjects.blAdress.AvtoUpdateAdress.UpdateALL();
         }
 
