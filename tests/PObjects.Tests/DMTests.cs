@@ -28,19 +28,7 @@ namespace PObjects.Tests
             File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(okpo));
         }
 
-        private static DataSet1.CP_ASSETS_OBJECTRow AddObject(DataSet1 ds, string name, string adress)
-        {
-            DataSet1.OR_ADRESSRow rowAdress = DM.getInstance().CreateAdress();
-            rowAdress["ADR_FULL_ADRESS"] = adress;
-            ds.OR_ADRESS.AddOR_ADRESSRow(rowAdress);
-            DataSet1.CP_ASSETS_OBJECTRow row = ds.CP_ASSETS_OBJECT.NewCP_ASSETS_OBJECTRow();
-            row.CPASO_NAME = name;
-            row.OR_ADRESSRow = rowAdress;
-            ds.CP_ASSETS_OBJECT.AddCP_ASSETS_OBJECTRow(row);
-            return row;
-        }
-
-        [Fact]
+[Fact]
         public void SubjectWithTwoObjectsIsSavedAndReadBack()
         {
             DataSet1 ds = dm.getDataSet1();
@@ -48,8 +36,8 @@ namespace PObjects.Tests
             subject.CPSBJ_OKPO_CODE = okpo;
             subject.CPSBJ_FULL_NAME = "ООО Ромашка";
             ds.CP_SUBJECT.AddCP_SUBJECTRow(subject);
-            AddObject(ds, "Склад", "ул. Пушкина, 1");
-            AddObject(ds, "Гараж", "ул. Пушкина, 2");
+            DataSet1Tests.AddObject(ds, "Склад", "ул. Пушкина, 1");
+            DataSet1Tests.AddObject(ds, "Гараж", "ул. Пушкина, 2");
 
             Assert.True(dm.HasChangeDataSet());
             Assert.Equal(5, dm.UpdateDS());

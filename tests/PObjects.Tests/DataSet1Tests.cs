@@ -50,7 +50,7 @@ namespace PObjects.Tests
             return ds;
         }
 
-        private static DataSet1.CP_ASSETS_OBJECTRow AddObject(DataSet1 ds, string name, string adress)
+        internal static DataSet1.CP_ASSETS_OBJECTRow AddObject(DataSet1 ds, string name, string adress)
         {
             DataSet1.OR_ADRESSRow rowAdress = ds.OR_ADRESS.NewOR_ADRESSRow();
             rowAdress["ADR_FULL_ADRESS"] = adress;
