@@ -28,7 +28,7 @@ namespace PObjects.Tests
             File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(okpo));
         }
 
-[Fact]
+        [Fact]
         public void SubjectWithTwoObjectsIsSavedAndReadBack()
         {
             DataSet1 ds = dm.getDataSet1();
