@@ -18,8 +18,10 @@ namespace System.Data.SqlServerCe
         private static readonly Regex deleteWithoutFrom = new Regex(@"^\s*DELETE\s+(?!FROM\b)", Options);
         // "ALTER TABLE [T] ADD COLUMN a INT, b INT" adds several columns; SQLite takes one an ALTER.
         private static readonly Regex addColumns = new Regex(@"^\s*(ALTER\s+TABLE\s+\S+\s+ADD)\s+(?:COLUMN\s+)?(?!CONSTRAINT\b)(.*?)[\s;]*$", Options);
-        // "a + ' '" joins text in SQL CE; SQLite's "+" only adds (text counts as 0), its join is "||".
-        private static readonly Regex literalOrPlus = new Regex(@"'(?:[^']|'')*'|\+", Options);
+        // SQL CE's "a + ' '" joins text, its "/" of decimals keeps the fraction. SQLite's "+" only adds
+        // (text counts as 0), and a whole decimal is kept as an integer, whose "/" drops the fraction:
+        // a "+" beside a text literal becomes "||", a "/" (not of a comment) a division of reals.
+        private static readonly Regex literalOrOperator = new Regex(@"'(?:[^']|'')*'|\+|(?<!\*)/(?!\*)", Options);
 
         internal static string Translate(string sql)
         {
@@ -28,7 +30,8 @@ namespace System.Data.SqlServerCe
             sql = defaultCall.Replace(sql, "DEFAULT ($1)");
             sql = lastIdentity.Replace(sql, "last_insert_rowid()");
             sql = deleteWithoutFrom.Replace(sql, "$0FROM ");
-            sql = literalOrPlus.Replace(sql, m => m.Value == "+" && (Beside(sql, m.Index - 1, -1) == '\'' || Beside(sql, m.Index + 1, 1) == '\'') ? "||" : m.Value);
+            sql = literalOrOperator.Replace(sql, m => m.Value == "/" ? "* 1.0 /"
+                : m.Value == "+" && (Beside(sql, m.Index - 1, -1) == '\'' || Beside(sql, m.Index + 1, 1) == '\'') ? "||" : m.Value);
             Match add = addColumns.Match(sql);
             if (add.Success)
             {
