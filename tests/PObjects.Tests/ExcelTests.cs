@@ -82,14 +82,16 @@ namespace PObjects.Tests
         }
     }
 
-    /// <summary>The application printed to Excel ("Печать заявления"), on a new database of its own.</summary>
+    /// <summary>The application printed to Excel ("Печать заявления") and the summary report to Word, on a new database of their own.</summary>
     [Collection("Database")]
-    public class PrintDocumentExcelTests : IDisposable
+    public class PrintTests : IDisposable
     {
         private readonly string okpo = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly DM dm = DM.getInstance();
 
-        public PrintDocumentExcelTests()
+        private readonly string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Office");
+
+        public PrintTests()
         {
             GlobalFunc.CreateNewBase(okpo);
             Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";Max Database Size=4000;";
@@ -123,7 +125,6 @@ namespace PObjects.Tests
         public void ApplicationWithTwoPositionsIsWrittenWithItsTotals()
         {
             DataSet1.OR_DOCUMENTRow document = AddDocument("DelObject", "Склад", "Гараж");
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Office");
             Directory.CreateDirectory(folder);
             string[] before = Directory.GetFiles(folder);
             using (var print = new PrintDocumentExcel(document))
@@ -153,6 +154,48 @@ namespace PObjects.Tests
             {
                 Assert.False(print.Prinat());
             }
+        }
+
+        [Fact]
+        public void SummaryReportToWordShowsTheHeadAndTheTotalsInTheirCells()
+        {
+            SettingProgram.Setting.okpo = okpo;
+            DataSet1.CP_SUBJECTRow subject = dm.tableSubject.NewCP_SUBJECTRow();
+            subject.CPSBJ_OKPO_CODE = okpo;
+            subject["CPPSN_SECOND_NAME"] = "Иванов";
+            subject["CPPSN_NAME"] = "Пётр";
+            subject["CPPSN_LAST_NAME"] = "Сергеевич";
+            subject["CPSUR_CAPITAL"] = 100000m;
+            subject["CPSUR_NUMBER"] = 10m;
+            subject["CPSUR_FACE"] = 1000m;
+            subject["IE_GUID"] = Guid.NewGuid();
+            dm.tableSubject.AddCP_SUBJECTRow(subject);
+            foreach (int type in new[] { 1, 10 }) // a building and a financial investment
+            {
+                DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+                asset.CPASO_NAME = "Объект " + type;
+                asset["CPPRT_ID"] = type;
+                asset["CPOST_ID"] = 1;
+                asset["CPCST_AMOUNT_1"] = 1000m;
+                asset["ORMSU_ID_AMOUNT_1"] = 1;
+                asset["IE_GUID"] = Guid.NewGuid();
+                dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+            }
+            dm.UpdateDS();
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder);
+
+            new PrintWord().Print(0, "");
+
+            // The short form, then the form with the objects, as the stand-in writes them
+            string[] files = Directory.GetFiles(folder).Except(before).OrderBy(f => f).ToArray();
+            string[] text = files.Select(f => System.Net.WebUtility.HtmlDecode(File.ReadAllText(f))).ToArray();
+            Array.ForEach(files, File.Delete);
+            Assert.Contains("Доля в уставном капитале, %</td><td>10", text[0]);
+            Assert.Contains("______________ Иванов П. С.", text[0]);
+            string total = text[1].Split('\n').Single(line => line.Contains("ИТОГО: "));
+            Assert.Matches("^<tr><td colspan=\"2\"[^>]*>Количество объектов: </td><td>2</td><td colspan=\"5\"></td>"
+                + "<td[^>]*>ИТОГО: </td><td[^>]*>2000</td><td[^>]*>0</td></tr>$", total);
         }
     }
 }
