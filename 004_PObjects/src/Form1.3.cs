@@ -928,6 +928,15 @@ namespace PObjects
 
         private void unloadExcelToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            try
+            {
+                DataSet1.CP_SUBJECTRow subject = dm.tableSubject.FindByOKPO(SettingProgram.Setting.okpo);
+                new Reports.ReportFormat(SettingProgram.Setting.okpo, subject.CPSBJ_FULL_NAME).Print();
+            }
+            catch (Exception er)
+            {
+                ShowMessageDialog.ShowError("Ошибка при формировании перечня объектов в Excel", er, MessageBoxButtons.OK);
+            }
         }
 
         private void mniUnloadLogPack_Click(object sender, EventArgs e)
