@@ -104,6 +104,26 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void ShownCardIsNoChangeUntilAFieldIsEdited()
+        {
+            using (var form = new Form())
+            {
+                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
+                form.Controls.Add(card);
+                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
+                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
+                form.Show();
+                // bound when shown, as Form1 binds it after its start
+                card.Init_AllDataBinding(false);
+                card.EndEdit();
+                Assert.False(dm.HasChangeDataSet());
+                card.listMF["CP_SUBJECT.CPSBJ_INN"].control.Text = "1234567890";
+                card.EndEdit();
+                Assert.True(dm.HasChangeDataSet());
+            }
+        }
+
+        [Fact]
         public void DateOutOfRangeIsRejected()
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace PObjects.CommonClass
 {
@@ -69,6 +70,7 @@ namespace PObjects.CommonClass
             Binding bnd = new Binding("SelectedValue", aBindingTable, BindingColumn);
             // The row is updated on every selection change, not only when the combo loses focus.
             bnd.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            NoWriteBackWhileShowing(bnd);
             cb.DataBindings.Add(bnd);
             cb.DropDownStyle = ComboBoxStyle.DropDownList; // только чтение
 
@@ -86,7 +88,13 @@ namespace PObjects.CommonClass
             GlobalFunc.InitKeyPress(tb, type);
             // Empty text is an empty value, as .NET takes NullValue (""); Mono would parse "" as a
             // number and fail already when the binding shows an empty field.
-            b.Parse += (sender, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
+            b.Parse += (sender, e) =>
+            {
+                if ("".Equals(e.Value)) e.Value = DBNull.Value;
+                // Mono's converter does not take back the group separators of "N2"
+                else if (type == typeof(decimal)) e.Value = decimal.Parse((string)e.Value, NumberStyles.Number);
+            };
+            NoWriteBackWhileShowing(b);
             if (type == Type.GetType("System.Decimal"))
             {
                 // Two decimals with group separators, for example 1234.5 shows as "1 234,50" under
@@ -120,6 +128,25 @@ namespace PObjects.CommonClass
             // it.
             TextBox(tb, b, colType);
             tb.DataBindings.Add(b);
+        }
+
+        /// <summary>
+        /// Mono's Binding, unlike .NET's, writes back into the row the value it is showing (the
+        /// control's changed event comes while the binding sets it), and the row counts as changed
+        /// though nobody edited it. The binding writes nothing from its Format (the start of showing
+        /// a value) until that showing completes. Mono ignores the constructors' formattingEnabled;
+        /// the property is set for BindingComplete and the format strings.
+        /// </summary>
+        private static void NoWriteBackWhileShowing(Binding b)
+        {
+            DataSourceUpdateMode mode = b.DataSourceUpdateMode;
+            b.FormattingEnabled = true;
+            b.Format += (sender, e) => b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            b.BindingComplete += (sender, e) =>
+            {
+                if (e.BindingCompleteContext == BindingCompleteContext.ControlUpdate)
+                    b.DataSourceUpdateMode = mode;
+            };
         }
 
         static void b_Parse(object sender, System.Windows.Forms.ConvertEventArgs e)
