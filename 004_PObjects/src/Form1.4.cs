@@ -117,15 +117,7 @@ namespace PObjects
         /// </summary>
         private bool CheckControl()
         {
-            bool isCorrect = true;
-            foreach (ControlColumn cc in ucSubject.listMF.Values)
-            {
-                string message;
-                bool isCheck = cc.Check_MF(out message);
-                errorProvider1.SetError(cc.control, isCheck ? "" : message);
-                isCorrect = isCorrect && isCheck;
-            }
-            return isCorrect;
+            return ucSubject.CheckControl();
         }
 
         /// <summary>
