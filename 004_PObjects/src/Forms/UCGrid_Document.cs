@@ -50,6 +50,7 @@ namespace PObjects.Forms
 
             // Stays false until Init_AllDataBinding receives a list of assets.
             isOpen_AssetsObject = false;
+            AddColumn_DBGrid1();
 		}
 
 		private void DBGrid1_DoubleClick(object sender, EventArgs e)
