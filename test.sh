@@ -9,8 +9,9 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 results=$(mktemp -d)
 export MONO_IOMAP=all LANG=ru_RU.UTF-8
 status=0
+# -noappdomain: under Mono the unload of the tests' AppDomain at the end now and then hangs for good.
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/PObjects.Tests/bin/Debug/net48/PObjects.Tests.dll -xml "$results/results.xml" "$@" || status=$?
+    tests/PObjects.Tests/bin/Debug/net48/PObjects.Tests.dll -noappdomain -xml "$results/results.xml" "$@" || status=$?
 python3 - "$results/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
