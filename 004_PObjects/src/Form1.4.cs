@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 using BackupLogs;
@@ -163,7 +163,8 @@ namespace PObjects
         private void ExitProgram()
         {
             isExit = true;
-            Close();
+            // Через очередь сообщений: Close() в Load под Mono освобождает окно до его показа в Application.Run.
+            BeginInvoke(new MethodInvoker(Close));
         }
 
         /// <summary>

@@ -66,14 +66,7 @@ namespace PObjects.Tests
             };
             timer.Start();
             Form1 form1 = new Form1();
-            try
-            {
-                form1.Show();
-            }
-            catch (ObjectDisposedException)
-            {
-                // Mono goes on showing a form that closed itself in Load
-            }
+            form1.Show();   // a start that ends in Load closes the form afterwards, from the message loop
             Application.DoEvents();
             return form1;
         }
