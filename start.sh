@@ -8,6 +8,8 @@ if [ ! -f "$exe" ] || [ -n "$(find 00*_* stubs -name '*.cs' -newer "$exe" | head
     dotnet build PObjects.sln -nologo -v q
 fi
 export MONO_IOMAP=all LANG=ru_RU.UTF-8
+# Help.ShowHelp under Mono opens the help page in the program that MONO_HELP_VIEWER names.
+export MONO_HELP_VIEWER="${MONO_HELP_VIEWER:-dillo}"
 if [ -n "${DISPLAY:-}" ]; then
     exec mono "$exe" "$@"
 fi
