@@ -61,6 +61,8 @@ namespace PObjects
 
         private void closeForm()
         {
+            // Under Mono a modal form that is only disposed leaves its owner disabled.
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Dispose();
         }
 

@@ -84,6 +84,34 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void DictionaryLoadAddsNewRowsOnceAndGivesTheMainWindowBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), okpo + "_dict.xml");
+            File.WriteAllText(file, "<NewDataSet><OR_ATD><ORADT_ID>101</ORADT_ID><LOGICAL_DELETE>0</LOGICAL_DELETE>"
+                + "<ORADT_NAME>Казань</ORADT_NAME><CPINF_ID>0</CPINF_ID><IE_GUID>b1000000-0000-4000-8000-000000000101</IE_GUID></OR_ATD>"
+                + "<OR_STREET><ORSTR_ID>301</ORSTR_ID><ORADT_ID>101</ORADT_ID><ORSTR_NAME>ул. Баумана</ORSTR_NAME>"
+                + "<IE_GUID>d1000000-0000-4000-8000-000000000301</IE_GUID></OR_STREET></NewDataSet>");
+            using (var owner = new Form())
+            {
+                owner.Show();
+                // Form1.LoadData_Dictionary, twice: the second load finds both rows here already
+                for (int i = 0; i < 2; i++)
+                {
+                    new FormProgressLoad(file).ShowDialog(owner);
+                    Assert.True(owner.Enabled);
+                }
+            }
+            File.Delete(file);
+            dm.UpdateDS();
+            dm.FillDataSet_1();
+
+            DataSet1.OR_STREETRow street = dm.tableStreet.Single();
+            Assert.Equal("ул. Баумана", street["ORSTR_NAME"]);
+            Assert.Equal("Казань", dm.tableAtd.Single()["ORADT_NAME"]);
+            Assert.Equal(dm.tableAtd.Single()["ORADT_ID"], street["ORADT_ID"]);
+        }
+
+        [Fact]
         public void FullAdressTextOfAnAdressRow()
         {
             // An address of the FIAS classifier: index, path, house, office
