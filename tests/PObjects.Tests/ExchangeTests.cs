@@ -151,7 +151,7 @@ namespace PObjects.Tests
         {
             string okpo = OpenNewBase();
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, okpo + "_1_001.zip"), "не архив");
+            File.WriteAllText(Path.Combine(dir, "1_001.zip"), "не архив");
 
             new ImportData().Import();
 
