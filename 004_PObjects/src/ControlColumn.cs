@@ -161,6 +161,11 @@ namespace PObjects
             {
                 // The list source is kept so EnableBinding can put it back. Calls must be paired.
                 oldDataSource = ((ComboBox)this._control).DataSource;
+                // The binding writes nothing more into the row: it would write the item the combo
+                // shows first when EnableBinding gives the list back, and again when
+                // UCCard_Subject.EnabledBinding binds the combo anew (Mono's DataBindings.Clear()
+                // leaves the removed binding working).
+                this._control.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
                 ((ComboBox)this._control).DataSource = null;
             }
         }

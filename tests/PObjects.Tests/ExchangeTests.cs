@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using PObjects.blLoadUnload;
 using PObjects.blMail;
 using PObjects.CommonClass;
+using PObjects.Forms;
 using Xunit;
 
 namespace PObjects.Tests
@@ -144,6 +146,45 @@ namespace PObjects.Tests
 
             var log = dm.getLog_Pack().Single();
             Assert.Equal(new[] { "ReceiverError", "Не указан ИНН\r\n" }, new[] { log.StatusCode, log.Note });
+        }
+
+        [Fact]
+        public void SubjectCardShowsTheLoadedRowUnchanged()
+        {
+            string okpo = OpenNewBase();
+            DataSet1.CP_SUBJECTRow first = dm.tableSubject.NewCP_SUBJECTRow();
+            first.CPSBJ_FULL_NAME = "Министерство";
+            first["IE_GUID"] = Guid.NewGuid();
+            dm.tableSubject.AddCP_SUBJECTRow(first);
+            dm.UpdateDS();
+            DataSet1.CP_SUBJECTRow subject = dm.tableSubject.FindByOKPO(okpo);
+            subject["CPOFT_ID"] = 3;
+            subject["CPSBJ_FIRST_ID"] = first.CPSBJ_ID;
+            dm.UpdateDS();
+            string package = Folder(okpo, "Import", "3_Data", "7001_1");
+            Directory.CreateDirectory(package);
+            File.WriteAllText(Path.Combine(package, "7001_001_001_CP_SUBJECT.xml"), "<Message Doc_Type=\"CP_SUBJECT\"><MetaData><CP_SUBJECT>"
+                + "<CPSBJ_OKOGU type=\"System.String\" is_fk=\"False\" /><IE_GUID type=\"System.Guid\" is_fk=\"False\" /></CP_SUBJECT></MetaData>"
+                + "<Body><CP_SUBJECT><CPSBJ_OKOGU>2300223</CPSBJ_OKOGU><IE_GUID>" + subjectGuid.ToString("N") + "</IE_GUID></CP_SUBJECT></Body></Message>");
+
+            using (var form = new Form())
+            {
+                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
+                form.Controls.Add(card);
+                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
+                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
+                form.Show();
+                card.Init_AllDataBinding(false);
+                // as Form1.LoadPackage loads the packages
+                card.disableBinding();
+                new LoadPackage().Load();
+                card.EnabledBinding();
+                card.EndEdit();
+
+                Assert.False(dm.HasChangeDataSet());
+                Assert.Equal(new object[] { 3, first.CPSBJ_ID, "2300223" }, new[] { "cbOfficeType", "DBLookupComboBox_first", "tb_CPSBJ_OKOGU" }
+                    .Select(name => card.Controls.Find(name, true)[0]).Select(c => c is ComboBox ? ((ComboBox)c).SelectedValue : c.Text));
+            }
         }
 
         [Fact]

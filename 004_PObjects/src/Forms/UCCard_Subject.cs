@@ -1018,6 +1018,11 @@ namespace PObjects.Forms
                 Binding_SubjORG();
                 Binding_SubjFirst();
                 Binding_OficeType();
+                // Mono's bindings do not follow changes of the row: each field's binding reads the
+                // row as the load left it (the combos' replaced bindings, off, are left out).
+                foreach (Binding b in BindingContext[dvSubject[0]].Bindings)
+                    if (b.Control.DataBindings[b.PropertyName] == b)
+                        b.ReadValue();
             }
         }
 
