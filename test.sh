@@ -9,9 +9,11 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 results=$(mktemp -d)
 export MONO_IOMAP=all LANG=ru_RU.UTF-8
 status=0
-# -noappdomain: under Mono the unload of the tests' AppDomain at the end now and then hangs for good.
-xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/PObjects.Tests/bin/Debug/net48/PObjects.Tests.dll -noappdomain -xml "$results/results.xml" "$@" || status=$?
+# -noappdomain: under Mono the unload of the tests' AppDomain at the end now and then hangs for good. The runner is
+# copied beside the tests, so that the program's folder (its base directory) is the tests' own.
+bin=tests/PObjects.Tests/bin/Debug/net48
+cp -n "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe* "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.runner.*.dll "$bin"/
+xvfb-run -a mono "$bin/xunit.console.exe" "$bin/PObjects.Tests.dll" -noappdomain -xml "$results/results.xml" "$@" || status=$?
 python3 - "$results/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
