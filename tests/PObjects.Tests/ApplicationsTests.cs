@@ -123,6 +123,48 @@ namespace PObjects.Tests
             }
         }
 
+        private static T Get<T>(Control control, string name)
+        {
+            return (T)control.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+        }
+
+        [Fact]
+        public void AddressChosenOnTheCardIsShownAndSaved()
+        {
+            dm.tableAtd.Rows.Add(2, null, null, 0, "Республика Татарстан", 2, 0, null, Guid.NewGuid());
+            dm.tableAtd.Rows.Add(3, null, null, 0, "г. Казань", 5, 0, null, Guid.NewGuid());
+            dm.tableAtf.Rows.Add(1, null, null, 0, 3, 2, Guid.NewGuid());
+            dm.UpdateDS();
+            using (var form = new Form())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+            {
+                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
+                form.Controls.Add(card);
+                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
+                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
+                form.Show();
+                card.Init_AllDataBinding(false);
+                // FormSingleAddress: the town chosen in the tree, "Применить"
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    Form dialog = Application.OpenForms.OfType<FormSingleAddress>().Single();
+                    TreeView tree = Get<TreeView>(dialog, "trwADT");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    Get<Button>(dialog, "btnOk").PerformClick();
+                };
+                timer.Start();
+                Get<Button>(card, "ButtonADR").PerformClick();
+                Assert.Equal("Республика Татарстан, г. Казань", Get<TextBox>(card, "Edit_Adr").Text);
+            }
+            // "Сохранить", then the data read again as at a restart
+            dm.UpdateDS();
+            dm.FillDataSet_1();
+            DataRow adress = dm.tableSubject.FindByOKPO(okpo).GetParentRow("FK_SubjectAdress");
+            Assert.Equal(new object[] { "Республика Татарстан, г. Казань", 3, false },
+                new[] { adress["ORADR_NOTE_ADR"], adress["ORART_ID"], adress.IsNull("IE_GUID") });
+        }
+
         [Fact]
         public void DateOutOfRangeIsRejected()
         {

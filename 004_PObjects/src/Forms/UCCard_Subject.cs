@@ -682,6 +682,7 @@ namespace PObjects.Forms
                     // A new address row is added and linked to the subject before the dialog
                     // opens. It stays linked even if the dialog is cancelled.
                     r = dm.CreateAdress();
+                    r["IE_GUID"] = Guid.NewGuid();
                     dm.tableAdress.Rows.Add(r);
                     dvSubject[0].Row[ORADR_ADRESS_ID.ColumnName] = r[dm.tableAdress.ORADR_ADRESS_IDColumn];
                 }
@@ -691,9 +692,7 @@ namespace PObjects.Forms
                 {
                     if (dvSubject[0].Row[ORADR_ADRESS_ID.ColumnName] != System.DBNull.Value)
                         {
-                            // After the dialog, the parent row is read through FK_SubjectAdress1,
-                            // while FillAdr uses FK_SubjectAdress.
-                            DataRow r1 = dvSubject[0].Row.GetParentRow("FK_SubjectAdress1");
+                            DataRow r1 = dvSubject[0].Row.GetParentRow("FK_SubjectAdress");
                             Edit_Adr.Text = r1[dm.tableAdress.ORADR_NOTE_ADRColumn].ToString();
                             tbAdress.Text = GlobalFunc.Get_strFullAdress(r1);
                         }
