@@ -377,6 +377,7 @@ namespace PObjects
             CreateSubject();
             dm.FillDataSet_1();
             CreateSubject();
+            Init_AllDataBinding();
 
             PereschetCost();
             ucSubject.Clear();

@@ -93,8 +93,11 @@ namespace PObjects.Tests
             Assert.True(Directory.Exists(Path.Combine(dir, okpo, "Import", "3_Data")));
         }
 
-        [Fact]
-        public void SecondStartOpensTheChosenDatabase()
+        /// <summary>
+        /// A registered database of the test's OKPO (its subject row saved) in Props.xml; add puts more rows
+        /// into it before they are saved.
+        /// </summary>
+        private Props Register(Action<DM> add)
         {
             GlobalFunc.CreateNewBase(okpo);
             Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";";
@@ -106,12 +109,20 @@ namespace PObjects.Tests
             subject.CPSBJ_FULL_NAME = "ООО Ромашка";
             subject["IE_GUID"] = Guid.NewGuid();
             dm.tableSubject.AddCP_SUBJECTRow(subject);
+            add(dm);
             dm.UpdateDS();
             Properties.Settings.Default["Database1ConnectionString"] = "";
             Props pr = new Props();
             pr.Fields.IsUpdateMultiOKPO = true;
             pr.Fields.listOKPO.Add(new OKPOInfo(okpo, "subject@pobjects.test", GlobalFunc.GetFullPath_DatabaseOKPO(okpo)));
             pr.WriteXml();
+            return pr;
+        }
+
+        [Fact]
+        public void SecondStartOpensTheChosenDatabase()
+        {
+            Props pr = Register(dm => { });
 
             Form1 form1 = Start();
             try
@@ -127,6 +138,57 @@ namespace PObjects.Tests
                 form1.Close();
                 Application.DoEvents();
             }
+        }
+
+        [Fact]
+        public void ClearLeavesTheCardWithItsOKPOAndTheWindowOpen()
+        {
+            Register(dm =>
+            {
+                DataSet1 ds = dm.getDataSet1();
+                DataSet1.OR_ADRESSRow adress = dm.CreateAdress();
+                adress["ADR_FULL_ADRESS"] = "ул. Пушкина, 1";
+                ds.OR_ADRESS.AddOR_ADRESSRow(adress);
+                DataSet1.CP_ASSETS_OBJECTRow asset = ds.CP_ASSETS_OBJECT.NewCP_ASSETS_OBJECTRow();
+                asset.CPASO_NAME = "Склад";
+                asset["CPOST_ID"] = 1;
+                asset["IE_GUID"] = Guid.NewGuid();
+                asset.OR_ADRESSRow = adress;
+                ds.CP_ASSETS_OBJECT.AddCP_ASSETS_OBJECTRow(asset);
+                DataSet1.OR_DOCUMENTRow document = ds.OR_DOCUMENT.NewOR_DOCUMENTRow();
+                document["IE_GUID"] = Guid.NewGuid();
+                ds.OR_DOCUMENT.AddOR_DOCUMENTRow(document);
+            });
+            Form1 form1 = Start();
+            try
+            {
+                // "Очистить", the question answered "No" (clear without unloading), then "Очистка данных завершена."
+                Button clear = Descendants(form1).OfType<Button>().Single(b => b.Text == "Очистить");
+                clear.PerformClick();
+                Application.DoEvents();
+
+                Assert.False(form1.IsDisposed);
+                DM dm = DM.getInstance();
+                Assert.Empty(dm.tableAssetsObject);
+                Assert.Empty(dm.tableDocument);
+                Assert.Empty(dm.tableAdress);
+                DataSet1.CP_SUBJECTRow subject = dm.tableSubject.Single();
+                Assert.Equal(okpo, subject.CPSBJ_OKPO_CODE);
+                Assert.True(subject.IsCPSBJ_FULL_NAMENull());
+                UCCard_Subject card = (UCCard_Subject)form1.Controls.Find("ucSubject", true).Single();
+                Assert.Equal(okpo, card.getOKPOCode());
+                Assert.Equal("", card.getFullName());
+            }
+            finally
+            {
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
     }
 }
