@@ -90,7 +90,7 @@ namespace PObjects
 
         /// <summary>
         /// Столбцы объекта (или позиции заявления), заполненные некорректно, по правилам проверки
-        /// заполнения данных главного окна (Form1, "Проверка данных")
+        /// заполнения данных главного окна (Form1, "Проверка данных"); позиции заявления достаточно адреса без объекта ФИАС
         /// </summary>
         private static List<DataColumn> ColumnsFilledIncorrectly(DataRow row)
         {
@@ -112,7 +112,7 @@ namespace PObjects
                 DataRow rowPropertyType = GetParent(row, "CPPRT_ID");
                 DataRow rowAdress = GetParent(row, "ORADR_ADRESS_ID");
                 if (rowPropertyType != null && Array.IndexOf(new[] { "ПрЗд", "ДрЗд", "ЖилД", "ДетУ", "БО", "Соор", "НезСт", "НП", "ЖП", "ПКН", "ГО", "ЗУ", "П" },
-                        rowPropertyType["CPPRT_CODE"]) >= 0 && (rowAdress == null || rowAdress.IsNull("AF_ADDOBJ_ID")))
+                        rowPropertyType["CPPRT_CODE"]) >= 0 && (rowAdress == null || row is CP_ASSETS_OBJECTRow && rowAdress.IsNull("AF_ADDOBJ_ID")))
                     result.Add(columns["ORADR_ADRESS_ID"]);
                 foreach (string name in required)
                 {

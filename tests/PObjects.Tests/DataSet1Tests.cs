@@ -148,5 +148,28 @@ namespace PObjects.Tests
             row.ORMSU_ID_AMOUNT_1 = 2;
             Assert.Equal(2500m, row.Amount_1());
         }
+
+        [Fact]
+        public void PositionOfABuildingIsAppliedWithAnAdressAndRefusedWithout()
+        {
+            DataSet1 ds = Read();
+            new CP_PROPERTY_TYPETableAdapter().Fill(ds.CP_PROPERTY_TYPE);
+            new OR_MESUREMENT_UNITTableAdapter().Fill(ds.OR_MESUREMENT_UNIT);
+            DataSet1.OR_DOCUMENT_LISTRow row = ds.OR_DOCUMENT_LIST.NewOR_DOCUMENT_LISTRow();
+            row.CPASO_NAME = "Склад";
+            // The adress as the card's adress form gives it: no FIAS object
+            row.OR_ADRESSRow = (DataSet1.OR_ADRESSRow)ds.OR_ADRESS.Rows.Add();
+            row.CP_PROPERTY_TYPERow = ds.CP_PROPERTY_TYPE.FindByDevCode("building");
+            row.CPASO_SQUARE = 100;
+            row.ORMSU_ID_SQUARE = ds.OR_MESUREMENT_UNIT.FindByDevCode("SquareMeter").ORMSU_ID;
+            row.CPCST_AMOUNT_1 = 1000;
+            row.ORMSU_ID_AMOUNT_1 = ds.OR_MESUREMENT_UNIT.FindByDevCode("Ruble").ORMSU_ID;
+            ds.OR_DOCUMENT_LIST.AddOR_DOCUMENT_LISTRow(row);
+            Assert.True(row.Check_FillData());
+
+            row.OR_ADRESSRow = null;
+            Assert.False(row.Check_FillData());
+            Assert.Equal("Обязательное поле не заполнено", row.GetColumnError("ORADR_ADRESS_ID"));
+        }
     }
 }
