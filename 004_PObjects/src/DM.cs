@@ -149,9 +149,14 @@ namespace PObjects
             ds.Tables[tableName].Rows.Add(row);
         }
 
+        /// <summary>
+        /// Новый адрес карточки субъекта или объекта, со своим IE_GUID (по нему адрес находит ведомство)
+        /// </summary>
         public DataSet1.OR_ADRESSRow CreateAdress()
         {
-            return ds.OR_ADRESS.NewOR_ADRESSRow();
+            DataSet1.OR_ADRESSRow row = ds.OR_ADRESS.NewOR_ADRESSRow();
+            row["IE_GUID"] = Guid.NewGuid();
+            return row;
         }
 
         public DataRow GetRow(string tableName, int index)

@@ -682,7 +682,6 @@ namespace PObjects.Forms
                     // A new address row is added and linked to the subject before the dialog
                     // opens. It stays linked even if the dialog is cancelled.
                     r = dm.CreateAdress();
-                    r["IE_GUID"] = Guid.NewGuid();
                     dm.tableAdress.Rows.Add(r);
                     dvSubject[0].Row[ORADR_ADRESS_ID.ColumnName] = r[dm.tableAdress.ORADR_ADRESS_IDColumn];
                 }
