@@ -4,7 +4,8 @@ using Xunit;
 
 namespace PObjects.Tests
 {
-    [Collection("Props")]
+    // Props.xml is written by StartTests too: one collection, so that they never run at once
+    [Collection("Database")]
     public class SettingsTests : IDisposable
     {
         private static readonly string file = Path.Combine(GlobalFunc.GetPath_Program(), "Props.xml");

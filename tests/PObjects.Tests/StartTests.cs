@@ -10,8 +10,8 @@ namespace PObjects.Tests
 {
     /// <summary>
     /// The start of the program through Form1's own Load, its dialogs answered as a user would. In the
-    /// "Database" collection (they set the database of the program); they also write Props.xml, which only
-    /// SettingsTests ("Props") touch.
+    /// "Database" collection (they set the database of the program); they also write Props.xml, as
+    /// SettingsTests do.
     /// </summary>
     [Collection("Database")]
     public class StartTests : IDisposable
