@@ -108,19 +108,25 @@ namespace PObjects.Tests
         {
             using (var form = new Form())
             {
-                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
-                form.Controls.Add(card);
-                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
-                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
-                form.Show();
-                // bound when shown, as Form1 binds it after its start
-                card.Init_AllDataBinding(false);
+                UCCard_Subject card = ShowCard(form, okpo);
                 card.EndEdit();
                 Assert.False(dm.HasChangeDataSet());
                 card.listMF["CP_SUBJECT.CPSBJ_INN"].control.Text = "1234567890";
                 card.EndEdit();
                 Assert.True(dm.HasChangeDataSet());
             }
+        }
+
+        /// <summary>The subject card of the OKPO on a form, bound when shown, as Form1 binds it after its start.</summary>
+        internal static UCCard_Subject ShowCard(Form form, string okpo)
+        {
+            UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
+            form.Controls.Add(card);
+            card.dvSubject = DM.getInstance().CreateDataView(DM.getInstance().tableSubject.TableName);
+            card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
+            form.Show();
+            card.Init_AllDataBinding(false);
+            return card;
         }
 
         private static T Get<T>(Control control, string name)
@@ -138,12 +144,7 @@ namespace PObjects.Tests
             using (var form = new Form())
             using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
             {
-                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
-                form.Controls.Add(card);
-                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
-                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
-                form.Show();
-                card.Init_AllDataBinding(false);
+                UCCard_Subject card = ShowCard(form, okpo);
                 // FormSingleAddress: the town chosen in the tree, "Применить"
                 timer.Tick += (s, e) =>
                 {

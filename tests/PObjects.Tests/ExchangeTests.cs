@@ -169,12 +169,7 @@ namespace PObjects.Tests
 
             using (var form = new Form())
             {
-                UCCard_Subject card = UCCard_Subject.CreateCard_Subject_Edit();
-                form.Controls.Add(card);
-                card.dvSubject = dm.CreateDataView(dm.tableSubject.TableName);
-                card.dvSubject.RowFilter = "CPSBJ_OKPO_CODE = '" + okpo + "'";
-                form.Show();
-                card.Init_AllDataBinding(false);
+                UCCard_Subject card = ApplicationsTests.ShowCard(form, okpo);
                 // as Form1.LoadPackage loads the packages
                 card.disableBinding();
                 new LoadPackage().Load();
