@@ -114,7 +114,7 @@ namespace PObjects
 
       foreach( DataSet1.CP_ASSETS_OBJECTRow dr in tableAssetsObject )
       {
-        if( !dr.CP_OBJECT_STATUSRow.dev_code.Equals( "Actual" ) )
+        if( dr.RowState == DataRowState.Deleted || !dr.CP_OBJECT_STATUSRow.dev_code.Equals( "Actual" ) )
           continue;
 
         kolvo++;

@@ -128,5 +128,67 @@ namespace PObjects.Tests
                 Application.DoEvents();
             }
         }
+
+        private static T Get<T>(Form1 form, string name)
+        {
+            return (T)typeof(Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void DeletedObjectIsGoneFromTheTotalsAndTheDatabase()
+        {
+            GlobalFunc.CreateNewBase(okpo);
+            Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";";
+            DM dm = DM.getInstance();
+            dm.FillDataSet_1();
+            SettingProgram.Setting.FillSetting(okpo, dir, false, new Utils.DTO_SettingMail());
+            DataSet1.CP_SUBJECTRow subject = dm.tableSubject.NewCP_SUBJECTRow();
+            subject.CPSBJ_OKPO_CODE = okpo;
+            subject["IE_GUID"] = Guid.NewGuid();
+            dm.tableSubject.AddCP_SUBJECTRow(subject);
+            foreach (string name in new[] { "Здание", "Земельный участок", "Автомобиль" })
+            {
+                DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+                asset.CPASO_NAME = name;
+                asset["CPOST_ID"] = 1;
+                asset["IE_GUID"] = Guid.NewGuid();
+                dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+            }
+            dm.UpdateDS();
+            Properties.Settings.Default["Database1ConnectionString"] = "";
+            Props pr = new Props();
+            pr.Fields.IsUpdateMultiOKPO = true;
+            pr.Fields.listOKPO.Add(new OKPOInfo(okpo, "subject@pobjects.test", GlobalFunc.GetFullPath_DatabaseOKPO(okpo)));
+            pr.WriteXml();
+
+            Form1 form1 = Start();
+            try
+            {
+                // Объекты: the vehicle chosen, "Удалить объект", the question answered "Yes"
+                timer.Stop();
+                Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
+                Application.DoEvents();
+                DataGridView grid = Get<DataGridView>(form1, "gridAssetsObject");
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                using (var yes = new Timer { Interval = 100 })
+                {
+                    yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                        .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == (f.Text == "Вопрос" ? "Yes" : "No") || b.Text == "OK").PerformClick());
+                    yes.Start();
+                    Get<Button>(form1, "ButtonDelete").PerformClick();
+                }
+
+                Assert.Equal("2", Get<TextBox>(form1, "Edit_kolvo").Text);
+                var read = new DataSet1.CP_ASSETS_OBJECTDataTable();
+                new DataSet1TableAdapters.CP_ASSETS_OBJECTTableAdapter().Fill(read);
+                Assert.Equal(new[] { "Здание", "Земельный участок" }, read.Select(r => r.CPASO_NAME));
+            }
+            finally
+            {
+                timer.Start();
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
     }
 }
