@@ -372,6 +372,9 @@ namespace PObjects
             relationFK_OR_DOCUMENT_LIST_CPAPR_ID = new System.Data.DataRelation("FK_OR_DOCUMENT_LIST_CPAPR_ID",
                 new[] { tableCP_AUTO_PURPOSE.CPAPR_IDColumn }, new[] { tableOR_DOCUMENT_LIST.CPAPR_IDColumn }, false);
             Relations.Add(relationFK_OR_DOCUMENT_LIST_CPAPR_ID);
+            relationFK_OR_DOCUMENT_LIST_UPDATE_ORDOL_ID = new System.Data.DataRelation("FK_OR_DOCUMENT_LIST_UPDATE_ORDOL_ID",
+                new[] { tableOR_DOCUMENT_LIST.ORDOL_IDColumn }, new[] { tableOR_DOCUMENT_LIST_UPDATE.ORDOL_IDColumn }, false);
+            Relations.Add(relationFK_OR_DOCUMENT_LIST_UPDATE_ORDOL_ID);
 
             // Связи типов документов и справочников
             relationFK_OR_DOCU_TY_CPOBS_ID = new System.Data.DataRelation("FK_OR_DOCU_TY_CPOBS_ID",

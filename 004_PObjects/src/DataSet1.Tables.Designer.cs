@@ -138,6 +138,7 @@ namespace PObjects
         private DataRelation relationFK_OR_DOC_PURPOSE_OB;
         private DataRelation relationFK_OR_DOCUMENT_LIST_CPABR_ID;
         private DataRelation relationFK_OR_DOCUMENT_LIST_CPAPR_ID;
+        private DataRelation relationFK_OR_DOCUMENT_LIST_UPDATE_ORDOL_ID;
         private DataRelation relationFK_OR_DOCU_TY_CPOBS_ID;
         private DataRelation relationFK_OR_DOCU_TY_CPOBS_IN_ID;
         private DataRelation relationFK_OR_DOCUMENT_TYPE_CPRUT_ID;
@@ -338,6 +339,7 @@ namespace PObjects
             relationFK_OR_DOC_PURPOSE_OB = Relations["FK_OR_DOC_PURPOSE_OB"];
             relationFK_OR_DOCUMENT_LIST_CPABR_ID = Relations["FK_OR_DOCUMENT_LIST_CPABR_ID"];
             relationFK_OR_DOCUMENT_LIST_CPAPR_ID = Relations["FK_OR_DOCUMENT_LIST_CPAPR_ID"];
+            relationFK_OR_DOCUMENT_LIST_UPDATE_ORDOL_ID = Relations["FK_OR_DOCUMENT_LIST_UPDATE_ORDOL_ID"];
             relationFK_OR_DOCU_TY_CPOBS_ID = Relations["FK_OR_DOCU_TY_CPOBS_ID"];
             relationFK_OR_DOCU_TY_CPOBS_IN_ID = Relations["FK_OR_DOCU_TY_CPOBS_IN_ID"];
             relationFK_OR_DOCUMENT_TYPE_CPRUT_ID = Relations["FK_OR_DOCUMENT_TYPE_CPRUT_ID"];

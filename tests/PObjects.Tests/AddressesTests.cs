@@ -136,6 +136,28 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void ChangeRowsOfANewPositionAreSavedUnderItsKey()
+        {
+            DataSet1 ds = dm.getDataSet1();
+            DataSet1.CP_ASSETS_OBJECTRow asset = AddObject("Склад", "ул. Пушкина, 1");
+            dm.UpdateDS();
+            DataSet1.OR_DOCUMENTRow document = ds.OR_DOCUMENT.NewOR_DOCUMENTRow();
+            document.CP_REQUEST_UPD_TYPERow = ds.CP_REQUEST_UPD_TYPE.FindByDevCode("UpdObject");
+            ds.OR_DOCUMENT.AddOR_DOCUMENTRow(document);
+            ds.CopyFromAssetsObject(asset, document);
+            DataSet1.OR_DOCUMENT_LISTRow position = document.GetOR_DOCUMENT_LISTRows()[0];
+            position.CPCST_AMOUNT_1 = 150m;
+
+            // UCGrid_DocList: the position of the unsaved application applied, its change rows built and saved
+            new Compare_DocList_AssetsObject().Comapre(position);
+
+            var read = new DataSet1.OR_DOCUMENT_LIST_UPDATEDataTable();
+            new DataSet1TableAdapters.OR_DOCUMENT_LIST_UPDATETableAdapter().Fill(read);
+            DataSet1.OR_DOCUMENT_LIST_UPDATERow change = Assert.Single(read);
+            Assert.Equal(new object[] { "CPCST_AMOUNT_1", position.ORDOL_ID }, new object[] { change.FISICAL_NAME, change.ORDOL_ID });
+        }
+
+        [Fact]
         public void CompareShowsAnObjectWhoseValueIsEmptyInTheFile()
         {
             DataSet1.CP_ASSETS_OBJECTRow row = AddObject("Склад", "ул. Пушкина, 1");
