@@ -44,8 +44,8 @@ namespace PObjects.Tests
             return (T)typeof(FormObject).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
-        [Fact]
-        public void PositionEnteredInTheCardIsSavedWithItsValues()
+        /// <summary>A new application of the subject of the test's OKPO (not saved)</summary>
+        private DataSet1.OR_DOCUMENTRow AddDocument()
         {
             DataSet1.CP_SUBJECTRow subject = dm.tableSubject.NewCP_SUBJECTRow();
             subject.CPSBJ_OKPO_CODE = okpo;
@@ -59,6 +59,13 @@ namespace PObjects.Tests
             document.CP_REQUEST_UPD_TYPERow = dm.tableRequestUpdType.FindByDevCode("InsObject");
             document.GR_DECISION_TYPERow = dm.tableDecisionType.FindByCode("Project");
             dm.tableDocument.AddOR_DOCUMENTRow(document);
+            return document;
+        }
+
+        [Fact]
+        public void PositionEnteredInTheCardIsSavedWithItsValues()
+        {
+            DataSet1.OR_DOCUMENTRow document = AddDocument();
             dm.UpdateDS();
 
             // UCGrid_DocList: a new position of the application in the card, applied, then the application saved
@@ -88,6 +95,29 @@ namespace PObjects.Tests
             DataRow saved = read.Single();
             Assert.Equal(new object[] { "Станок", idKind, 1200m, 3, document.ORDOC_ID },
                 new[] { saved["CPASO_NAME"], saved["CPPRT_ID"], saved["CPCST_AMOUNT_1"], saved["CPASO_KOLVO"], saved["ORDOC_ID"] });
+        }
+
+        [Fact]
+        public void PositionOfAnUnsavedApplicationStaysWhenItsCardIsClosedWithoutApply()
+        {
+            DataSet1.OR_DOCUMENTRow document = AddDocument();
+            DataRowView rowView = dm.CreateDataView(dm.tableDocumentList.TableName).AddNew();
+            DataSet1.OR_DOCUMENT_LISTRow position = (DataSet1.OR_DOCUMENT_LISTRow)rowView.Row;
+            position.OR_DOCUMENTRow = document;
+            position.OR_TYPE_OBJ_LISTRow = dm.tableTypeObjList.getRowUnknow();
+            position.CPASO_NAME = "Станок";
+            rowView.EndEdit();
+
+            // UCGrid_DocList: "Редактировать" the position, its name changed, "Закрыть"
+            using (var form = new FormObject(TypeObject.DocumentList, TypeAction.Edit, rowView))
+            {
+                form.Show();
+                Get<TextBox>(form, "DBEdit_Name").Text = "Фреза";
+                Get<Button>(form, "btnClose").PerformClick();
+            }
+
+            Assert.Equal(DataRowState.Added, position.RowState);
+            Assert.Equal("Станок", position.CPASO_NAME);
         }
     }
 }

@@ -88,11 +88,11 @@ namespace PObjects.Forms
             vRowObject.Row.Table.RowChanging -= delegateRowChanging;
             if (DialogResult == DialogResult.OK)
                 return;
-            // Без "Применить" изменения карточки отменяются: новая позиция удаляется, измененная
-            // до открытия получает прежние значения
+            // Без "Применить" изменения карточки отменяются: новая позиция удаляется, добавленная или
+            // измененная до открытия получает прежние значения
             vRowObject.CancelEdit();
             DataRow row = vRowObject.Row;
-            if (stateOnOpen == DataRowState.Modified)
+            if (stateOnOpen == DataRowState.Modified || stateOnOpen == DataRowState.Added)
             {
                 row.BeginEdit();
                 foreach (DataColumn column in row.Table.Columns)
