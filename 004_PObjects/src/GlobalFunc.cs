@@ -185,11 +185,13 @@ namespace PObjects
         }
 
         /// <summary>
-        /// Текущая строка таблицы или null.
+        /// Выбранная строка таблицы (под Mono щелчок по заголовку строки выбирает ее, не делая текущей),
+        /// иначе текущая, или null.
         /// </summary>
         public static DataRowView FindCurrentRowInDataGridView(DataGridView grid)
         {
-            return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as DataRowView;
+            DataGridViewRow row = grid.SelectedRows.Count > 0 ? grid.SelectedRows[0] : grid.CurrentRow;
+            return row == null ? null : row.DataBoundItem as DataRowView;
         }
 
         private static readonly DateTime DateMin = new DateTime(1760, 1, 1);

@@ -134,8 +134,11 @@ namespace PObjects.Tests
             return (T)typeof(Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
-        [Fact]
-        public void DeletedObjectIsGoneFromTheTotalsAndTheDatabase()
+        /// <summary>
+        /// The second start (as SecondStartOpensTheChosenDatabase) on a database with three objects: a building,
+        /// a land plot, a vehicle.
+        /// </summary>
+        private Form1 StartWithObjects()
         {
             GlobalFunc.CreateNewBase(okpo);
             Properties.Settings.Default["Database1ConnectionString"] = "Data Source=" + GlobalFunc.GetFullPath_DatabaseOKPO(okpo) + ";";
@@ -160,8 +163,13 @@ namespace PObjects.Tests
             pr.Fields.IsUpdateMultiOKPO = true;
             pr.Fields.listOKPO.Add(new OKPOInfo(okpo, "subject@pobjects.test", GlobalFunc.GetFullPath_DatabaseOKPO(okpo)));
             pr.WriteXml();
+            return Start();
+        }
 
-            Form1 form1 = Start();
+        [Fact]
+        public void DeletedObjectIsGoneFromTheTotalsAndTheDatabase()
+        {
+            Form1 form1 = StartWithObjects();
             try
             {
                 // Объекты: the vehicle chosen, "Удалить объект", the question answered "Yes"
@@ -186,6 +194,30 @@ namespace PObjects.Tests
             finally
             {
                 timer.Start();
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void RowChosenByItsHeaderIsTheRowTheProgramTakes()
+        {
+            Form1 form1 = StartWithObjects();
+            try
+            {
+                // Объекты: a click on the vehicle's row header
+                Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
+                Application.DoEvents();
+                DataGridView grid = Get<DataGridView>(form1, "gridAssetsObject");
+                System.Drawing.Rectangle header = grid.GetRowDisplayRectangle(2, true);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, grid.RowHeadersWidth / 2, header.Y + header.Height / 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
+
+                Assert.Equal("Автомобиль", GlobalFunc.FindCurrentRowInDataGridView(grid)["CPASO_NAME"]);
+            }
+            finally
+            {
                 form1.Close();
                 Application.DoEvents();
             }
