@@ -102,8 +102,10 @@ namespace PObjects
                 for (int displayIndex = 0; displayIndex < order.Length; displayIndex++)
                 {
                     int i = Array.IndexOf(order, displayIndex.ToString());
+                    // Под Mono DisplayIndex не сдвигает другие колонки (две колонки получают один номер):
+                    // там колонки по порядку ставятся каждая за последней
                     if (i >= 0)
-                        gridAssetsObject.Columns[i].DisplayIndex = displayIndex;
+                        gridAssetsObject.Columns[i].DisplayIndex = Type.GetType("Mono.Runtime") == null ? displayIndex : order.Length;
                 }
             }
 

@@ -200,6 +200,25 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void SavedColumnOrderOfTheObjectsComesBackAtTheStart()
+        {
+            // "Сохранить порядок колонок": DisplayIndex of each column by its index, the two first fixed
+            int[] order = new[] { 0, 1 }.Concat(Enumerable.Range(2, 29).Reverse()).ToArray();
+            Properties.Settings.Default["OrderColumns"] = string.Join(",", order);
+            Form1 form1 = StartWithObjects();
+            try
+            {
+                Assert.Equal(order, Get<DataGridView>(form1, "gridAssetsObject").Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex));
+            }
+            finally
+            {
+                Properties.Settings.Default["OrderColumns"] = "";
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
         public void RowChosenByItsHeaderIsTheRowTheProgramTakes()
         {
             Form1 form1 = StartWithObjects();
