@@ -156,8 +156,7 @@ namespace PObjects.Tests
             try
             {
                 // "Очистить", the question answered "No" (clear without unloading), then "Очистка данных завершена."
-                Button clear = Descendants(form1).OfType<Button>().Single(b => b.Text == "Очистить");
-                clear.PerformClick();
+                Get<Button>(form1, "btnClear").PerformClick();
                 Application.DoEvents();
 
                 Assert.False(form1.IsDisposed);
@@ -179,9 +178,105 @@ namespace PObjects.Tests
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        private static T Get<T>(Form1 form, string name)
         {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+            return (T)typeof(Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// The second start (as SecondStartOpensTheChosenDatabase) on a database with three objects: a building,
+        /// a land plot, a vehicle.
+        /// </summary>
+        private Form1 StartWithObjects()
+        {
+            Register(dm =>
+            {
+                foreach (string name in new[] { "Здание", "Земельный участок", "Автомобиль" })
+                {
+                    DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+                    asset.CPASO_NAME = name;
+                    asset["CPOST_ID"] = 1;
+                    asset["IE_GUID"] = Guid.NewGuid();
+                    dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+                }
+            });
+            return Start();
+        }
+
+        [Fact]
+        public void DeletedObjectIsGoneFromTheTotalsAndTheDatabase()
+        {
+            Form1 form1 = StartWithObjects();
+            try
+            {
+                // Объекты: the vehicle chosen, "Удалить объект", the question answered "Yes"
+                timer.Stop();
+                Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
+                Application.DoEvents();
+                DataGridView grid = Get<DataGridView>(form1, "gridAssetsObject");
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                using (var yes = new Timer { Interval = 100 })
+                {
+                    yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                        .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == (f.Text == "Вопрос" ? "Yes" : "No") || b.Text == "OK").PerformClick());
+                    yes.Start();
+                    Get<Button>(form1, "ButtonDelete").PerformClick();
+                }
+
+                Assert.Equal("2", Get<TextBox>(form1, "Edit_kolvo").Text);
+                var read = new DataSet1.CP_ASSETS_OBJECTDataTable();
+                new DataSet1TableAdapters.CP_ASSETS_OBJECTTableAdapter().Fill(read);
+                Assert.Equal(new[] { "Здание", "Земельный участок" }, read.Select(r => r.CPASO_NAME));
+            }
+            finally
+            {
+                timer.Start();
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void SavedColumnOrderOfTheObjectsComesBackAtTheStart()
+        {
+            // "Сохранить порядок колонок": DisplayIndex of each column by its index, the two first fixed
+            int[] order = new[] { 0, 1 }.Concat(Enumerable.Range(2, 29).Reverse()).ToArray();
+            Properties.Settings.Default["OrderColumns"] = string.Join(",", order);
+            Form1 form1 = StartWithObjects();
+            try
+            {
+                Assert.Equal(order, Get<DataGridView>(form1, "gridAssetsObject").Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex));
+            }
+            finally
+            {
+                Properties.Settings.Default["OrderColumns"] = "";
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void RowChosenByItsHeaderIsTheRowTheProgramTakes()
+        {
+            Form1 form1 = StartWithObjects();
+            try
+            {
+                // Объекты: a click on the vehicle's row header
+                Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
+                Application.DoEvents();
+                DataGridView grid = Get<DataGridView>(form1, "gridAssetsObject");
+                System.Drawing.Rectangle header = grid.GetRowDisplayRectangle(2, true);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, grid.RowHeadersWidth / 2, header.Y + header.Height / 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
+
+                Assert.Equal("Автомобиль", GlobalFunc.FindCurrentRowInDataGridView(grid)["CPASO_NAME"]);
+            }
+            finally
+            {
+                form1.Close();
+                Application.DoEvents();
+            }
         }
     }
 }
