@@ -492,7 +492,11 @@ namespace PObjects
                 FormInitOKPO f1 = FormInitOKPO.CreateForm( ss );
                 f1.isCheckOKPO = isCheckOKPO;
 
-                if( f1.ShowDialog() == DialogResult.OK )
+                // Under Mono the dialog owns the message boxes it showed: disposed here, and not by the
+                // finalizer after GDI+ has shut down (the program then ended with an unhandled exception).
+                DialogResult f1Result = f1.ShowDialog();
+                f1.Dispose();
+                if( f1Result == DialogResult.OK )
                 {
                   ss = f1.setting;
                   p.okpo = ss.OKPO;
@@ -619,7 +623,9 @@ namespace PObjects
                 var ss = new FormInitOKPO.SettingMail_OKPO();
                 var frm = FormInitOKPO.CreateForm( ss );
                 frm.isCheckOKPO = false;
-                if( frm.ShowDialog() == DialogResult.OK )
+                DialogResult frmResult = frm.ShowDialog();
+                frm.Dispose();   // as f1 above
+                if( frmResult == DialogResult.OK )
                 {
                   ss = frm.setting;
 
@@ -693,6 +699,7 @@ namespace PObjects
                   var fer = FormInitOKPO.CreateForm_UpdateMail( s );
 
                   DialogResult d = fer.ShowDialog();
+                  fer.Dispose();   // as f1 above
 
                   if( d == DialogResult.OK )
                   {

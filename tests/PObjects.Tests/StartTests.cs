@@ -40,9 +40,9 @@ namespace PObjects.Tests
 
         /// <summary>
         /// Shows Form1 (its Load is the whole start) and answers each dialog: the OKPO settings with the
-        /// test's OKPO and folder (mail off), the database list with "Открыть", a question with "No".
+        /// test's OKPO (or newOkpo) and folder (mail off), the database list with choice, a question with "No".
         /// </summary>
-        private Form1 Start()
+        private Form1 Start(string choice = "Открыть", string newOkpo = null)
         {
             timer.Tick += (s, e) =>
             {
@@ -51,14 +51,14 @@ namespace PObjects.Tests
                     FormInitOKPO init = form as FormInitOKPO;
                     if (init != null)
                     {
-                        init.setting.OKPO = okpo;
+                        init.setting.OKPO = newOkpo ?? okpo;
                         init.setting.PathImpExp = dir;
                         init.setting.UseMail = false;
                         init.DialogResult = DialogResult.OK;
                     }
                     else if (form is FormSelectDB || form.GetType().Name == "MessageBoxForm")
                     {
-                        Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Открыть" || b.Text == "No")
+                        Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == choice || b.Text == "No")
                                      ?? form.Controls.OfType<Button>().First();
                         button.PerformClick();
                     }
@@ -130,6 +130,31 @@ namespace PObjects.Tests
             {
                 form1.Close();
                 Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void CreateMakesANewDatabaseSendsItsRegistrationAndDisposesTheSettingsDialog()
+        {
+            string created = Guid.NewGuid().ToString("N").Substring(0, 8);
+            Register(dm => { });
+            FormInitOKPO init = null;
+            timer.Tick += (s, e) => init = Application.OpenForms.OfType<FormInitOKPO>().FirstOrDefault() ?? init;
+            try
+            {
+                Form1 form1 = Start("Создать", created);
+
+                Assert.True(form1.IsDisposed);   // "Ждите регистрации"
+                // under Mono the dialog left to the finalizer ended the program with an unhandled exception
+                Assert.True(init.IsDisposed);
+                Props pr = new Props();
+                pr.ReadXml();
+                Assert.Equal(new[] { created, okpo }, pr.Fields.listOKPO.Select(o => o.OKPO));
+                Assert.NotEmpty(Directory.GetFiles(Path.Combine(dir, created, "Export", "4_Disk")));
+            }
+            finally
+            {
+                File.Delete(GlobalFunc.GetFullPath_DatabaseOKPO(created));
             }
         }
 
