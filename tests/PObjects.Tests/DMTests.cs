@@ -2,7 +2,9 @@ using System;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using PObjects.CommonClass;
+using PObjects.Forms;
 using PObjects.ModificationDB;
 using PObjects.Utils;
 using Xunit;
@@ -106,6 +108,25 @@ namespace PObjects.Tests
 
             Assert.Equal(new object[] { okpo, "/tmp/exchange", true, "reg@example.org", "127.0.0.1", 2525, true, 30 },
                 new object[] { p.okpo, p.PATH_IMP_EXP, p.USE, p.EMAIL_FENTEBEX, p.SERVER_SMTP, p.SMTP_PORT, p.POP3_SSL, p.fatal });
+        }
+
+        [Fact]
+        public void OneDigitTypedInADaysFieldOfTheSettingsIsSaved()
+        {
+            // Сервис → Настройки: the packages' days (0) selected, 5 typed over them, OK
+            using (var form = new FormSetting())
+            {
+                form.Show();
+                TextBox box = form.Controls.OfType<NumericUpDown>().First().Controls.OfType<TextBox>().Single();
+                box.SelectAll();
+                box.SelectedText = "5";
+                form.AcceptButton.PerformClick();
+            }
+            SettingProgram.Setting.Save();
+
+            dm.FillSetting();
+            using (var form = new FormSetting())
+                Assert.Equal(5, form.Controls.OfType<NumericUpDown>().First().Value);
         }
     }
 }

@@ -78,6 +78,14 @@ namespace PObjects.Forms
             foreach (KeyValuePair<PropertyInfo, Control> item in editors)
             {
                 Control editor = item.Value;
+                if (editor is NumericUpDown)
+                {
+                    // Under Mono, once a box has set its text to the text it already showed, it takes the next
+                    // change (the first key typed) for its own and Value keeps the old number: the text is set anew
+                    string text = editor.Text;
+                    editor.Text = "";
+                    editor.Text = text;
+                }
                 object value = editor is CheckBox ? ((CheckBox)editor).Checked
                              : editor is NumericUpDown ? (object)(int)((NumericUpDown)editor).Value
                              : editor.Text;
