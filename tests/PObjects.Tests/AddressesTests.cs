@@ -88,7 +88,7 @@ namespace PObjects.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), okpo + "_dict.xml");
             File.WriteAllText(file, "<NewDataSet><OR_ATD><ORADT_ID>101</ORADT_ID><LOGICAL_DELETE>0</LOGICAL_DELETE>"
-                + "<ORADT_NAME>Казань</ORADT_NAME><CPINF_ID>0</CPINF_ID><IE_GUID>b1000000-0000-4000-8000-000000000101</IE_GUID></OR_ATD>"
+                + "<ORADT_NAME>Казань</ORADT_NAME><CPINF_ID>0</CPINF_ID><IE_GUID>b1000000-0000-4000-8000-000000000103</IE_GUID></OR_ATD>"
                 + "<OR_STREET><ORSTR_ID>301</ORSTR_ID><ORADT_ID>101</ORADT_ID><ORSTR_NAME>ул. Баумана</ORSTR_NAME>"
                 + "<IE_GUID>d1000000-0000-4000-8000-000000000301</IE_GUID></OR_STREET></NewDataSet>");
             using (var owner = new Form())
@@ -107,8 +107,10 @@ namespace PObjects.Tests
 
             DataSet1.OR_STREETRow street = dm.tableStreet.Single();
             Assert.Equal("ул. Баумана", street["ORSTR_NAME"]);
-            Assert.Equal("Казань", dm.tableAtd.Single()["ORADT_NAME"]);
-            Assert.Equal(dm.tableAtd.Single()["ORADT_ID"], street["ORADT_ID"]);
+            // Beside the units 1 and 2 of a new database
+            DataSet1.OR_ATDRow atd = dm.tableAtd.Single(r => (int)r["ORADT_ID"] > 2);
+            Assert.Equal("Казань", atd["ORADT_NAME"]);
+            Assert.Equal(atd["ORADT_ID"], street["ORADT_ID"]);
         }
 
         [Fact]
@@ -128,7 +130,6 @@ namespace PObjects.Tests
             Assert.Equal("Индекс 420111, Республика Татарстан, г. Казань, ул. Пушкина, 5 - 12", GlobalFunc.Get_strFullAdress(rowAdress));
 
             // The old address the editor writes, for a new row that has only its temporary key
-            dm.tableAtd.Rows.Add(2, null, null, 0, "Республика Татарстан", 2, 0, null, Guid.NewGuid());
             dm.tableAtd.Rows.Add(3, null, null, 0, "г. Казань", 5, 0, null, Guid.NewGuid());
             dm.tableAtf.Rows.Add(1, null, null, 0, 3, 2, Guid.NewGuid());
             dm.tableStreet.Rows.Add(1, null, null, 0, 3, "ул. Баумана", Guid.NewGuid());

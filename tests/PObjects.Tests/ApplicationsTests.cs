@@ -137,7 +137,6 @@ namespace PObjects.Tests
         [Fact]
         public void AddressChosenOnTheCardIsShownAndSaved()
         {
-            dm.tableAtd.Rows.Add(2, null, null, 0, "Республика Татарстан", 2, 0, null, Guid.NewGuid());
             dm.tableAtd.Rows.Add(3, null, null, 0, "г. Казань", 5, 0, null, Guid.NewGuid());
             dm.tableAtf.Rows.Add(1, null, null, 0, 3, 2, Guid.NewGuid());
             dm.UpdateDS();
@@ -164,6 +163,73 @@ namespace PObjects.Tests
             DataRow adress = dm.tableSubject.FindByOKPO(okpo).GetParentRow("FK_SubjectAdress");
             Assert.Equal(new object[] { "Республика Татарстан, г. Казань", 3, false },
                 new[] { adress["ORADR_NOTE_ADR"], adress["ORART_ID"], adress.IsNull("IE_GUID") });
+        }
+
+        [Fact]
+        public void AddressOfADictionaryTownIsChosenThroughTheSearch()
+        {
+            // A unit brought before by a package of the registry office
+            DataRow unit = dm.NewRow(dm.tableAtd.TableName);
+            unit["ORADT_NAME"] = "Высокогорский район";
+            unit["IE_GUID"] = Guid.NewGuid();
+            dm.AddRow(dm.tableAtd.TableName, unit);
+            // "Загрузить справочник...", then "Сохранить": Russia and Tatarstan under the IE_GUIDs of a new database's
+            // units 1 and 2, a town and a district of Tatarstan, a street of the town
+            string atd = "<OR_ATD><ORADT_ID>{0}</ORADT_ID><ORRCT_ID>{1}</ORRCT_ID><ORADT_NAME>{2}</ORADT_NAME><CPINF_ID>0</CPINF_ID>"
+                + "<ORADT_FULL_NAME>{2}</ORADT_FULL_NAME><IE_GUID>b1000000-0000-4000-8000-000000000{0}</IE_GUID></OR_ATD>";
+            string atf = "<OR_ATF><ID>{0}</ID><ORADT_CHILD_ID>{1}</ORADT_CHILD_ID><ORADT_PARENT_ID>102</ORADT_PARENT_ID>"
+                + "<IE_GUID>c1000000-0000-4000-8000-000000000{0}</IE_GUID></OR_ATF>";
+            string file = Path.Combine(Path.GetTempPath(), okpo + "_dict.xml");
+            File.WriteAllText(file, "<NewDataSet>" + string.Format(atd, 101, 1, "Российская Федерация") + string.Format(atd, 102, 2, "Республика Татарстан")
+                + string.Format(atd, 103, 5, "Казань") + string.Format(atd, 104, 3, "Зеленодольский район") + string.Format(atf, 201, 103)
+                + string.Format(atf, 202, 104) + "<OR_STREET><ORSTR_ID>301</ORSTR_ID><ORADT_ID>103</ORADT_ID><ORSTR_NAME>ул. Баумана</ORSTR_NAME>"
+                + "<IE_GUID>d1000000-0000-4000-8000-000000000301</IE_GUID></OR_STREET></NewDataSet>");
+            using (var owner = new Form())
+            {
+                owner.Show();
+                new FormProgressLoad(file).ShowDialog(owner);
+            }
+            File.Delete(file);
+            dm.UpdateDS();
+            string[] units = null;
+            Exception error = null;
+            using (var form = new Form())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+            {
+                UCCard_Subject card = ShowCard(form, okpo);
+                // FormSingleAddress: "Поиск адм. единицы" for the town, a double-click on it; the street, house 5, "Применить"
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    Form dialog = Application.OpenForms.OfType<FormSingleAddress>().Single();
+                    try
+                    {
+                        units = Get<TreeView>(dialog, "trwADT").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                        Get<TabControl>(dialog, "tabControl1").SelectedIndex = 1;
+                        Get<TextBox>(dialog, "edtSearchString").Text = "Казан";
+                        Get<Button>(dialog, "btnStartSearch").PerformClick();
+                        typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(Get<ListBox>(dialog, "dbcbSearchResult"), new object[] { EventArgs.Empty });
+                        Get<ComboBox>(dialog, "dbcbStreet").SelectedIndex = 0;
+                        Get<TextBox>(dialog, "edtHome").Text = "5";
+                        Get<Button>(dialog, "btnOk").PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                Get<Button>(card, "ButtonADR").PerformClick();
+                Assert.Null(error);
+                Assert.Equal(new[] { "Казань", "Зеленодольский район" }, units);
+                Assert.Equal("Республика Татарстан, Казань,ул. Баумана,5", Get<TextBox>(card, "Edit_Adr").Text);
+            }
+            // "Сохранить", then the data read again as at a restart
+            dm.UpdateDS();
+            dm.FillDataSet_1();
+            Assert.Equal("Республика Татарстан, Казань,ул. Баумана,5", dm.tableSubject.FindByOKPO(okpo).GetParentRow("FK_SubjectAdress")["ORADR_NOTE_ADR"]);
         }
 
         [Fact]
