@@ -573,7 +573,8 @@ namespace PObjects
             if (rowAdress != null)
             {
                 DataSet1.AF_ADDOBJRow rowADDObj = rowAdress.AF_ADDOBJRow;
-                if (rowADDObj.ACTSTATUS == 0)
+                // An address with no FIAS object is left as it is
+                if (rowADDObj != null && rowADDObj.ACTSTATUS == 0)
                 {
                     EnumerableRowCollection<DataSet1.AF_ADDOBJRow> rows = from row in dm.getDataSet1().AF_ADDOBJ
                                                                      where row.ACTSTATUS == 1
@@ -640,7 +641,7 @@ namespace PObjects
 
             //ФИАС - Перевешиваем адреса для всех субъектов из списка
             Logging.Logger.LogInfo("Перевешиваем адрес для субъекта");
-            DataSet1.CP_SUBJECTRow subj_ROW = (DataSet1.CP_SUBJECTRow)dm.getDataSet1().CP_SUBJECT.Rows[0];
+            DataSet1.CP_SUBJECTRow subj_ROW = dm.tableSubject.FindByOKPO(SettingProgram.Setting.okpo);
             if (subj_ROW != null)
             {
                 DataSet1.OR_ADRESSRow rowAdress = subj_ROW.OR_ADRESSRow;

@@ -278,5 +278,63 @@ namespace PObjects.Tests
                 Application.DoEvents();
             }
         }
+
+        [Fact]
+        public void AddressesOfAnOldFiasObjectAreMovedToItsActualTwin()
+        {
+            Register(dm =>
+            {
+                DataSet1 ds = dm.getDataSet1();
+                // A FIAS object of ACTSTATUS 0 and its actual twin of the same AOGUID
+                Guid aoguid = Guid.NewGuid();
+                DataSet1.AF_ADDOBJRow old = null;
+                foreach (int status in new[] { 1, 0 })
+                {
+                    old = ds.AF_ADDOBJ.NewAF_ADDOBJRow();
+                    old.ACTSTATUS = status;
+                    old.AOGUID = aoguid;
+                    old.AF_PATH = status == 0 ? "старый" : "новый";
+                    old.IE_GUID = Guid.NewGuid();
+                    ds.AF_ADDOBJ.AddAF_ADDOBJRow(old);
+                }
+                // The subject's address (house 1) and an object's (3) at the old object; an object's address with no FIAS object (2)
+                foreach (string home in new[] { "1", "2", "3" })
+                {
+                    DataSet1.OR_ADRESSRow adress = dm.CreateAdress();
+                    adress["ORADR_HOME"] = home;
+                    adress.AF_ADDOBJRow = home == "2" ? null : old;
+                    ds.OR_ADRESS.AddOR_ADRESSRow(adress);
+                    if (home == "1")
+                    {
+                        dm.tableSubject.FindByOKPO(okpo).OR_ADRESSRow = adress;
+                        continue;
+                    }
+                    DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+                    asset.CPASO_NAME = "Здание " + home;
+                    asset["CPOST_ID"] = 1;
+                    asset["IE_GUID"] = Guid.NewGuid();
+                    asset.OR_ADRESSRow = adress;
+                    dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+                }
+            });
+            Form1 form1 = Start();
+            try
+            {
+                // "Перевесить адреса на актуальные адреса ФИАС"
+                Get<ToolStripMenuItem>(form1, "miTranslet2NewAdrToolStripMenuItem").PerformClick();
+
+                var fias = new DataSet1.AF_ADDOBJDataTable();
+                new DataSet1TableAdapters.AF_ADDOBJTableAdapter().Fill(fias);
+                var read = new DataSet1.OR_ADRESSDataTable();
+                new DataSet1TableAdapters.OR_ADRESSTableAdapter().Fill(read);
+                Assert.Equal(new[] { "1 новый", "2 ", "3 новый" }, read.OrderBy(r => r["ORADR_HOME"])
+                    .Select(r => r["ORADR_HOME"] + " " + (r.IsNull("AF_ADDOBJ_ID") ? "" : fias.Rows.Find(r["AF_ADDOBJ_ID"])["AF_PATH"])));
+            }
+            finally
+            {
+                form1.Close();
+                Application.DoEvents();
+            }
+        }
     }
 }

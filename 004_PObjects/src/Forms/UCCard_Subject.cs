@@ -887,10 +887,10 @@ namespace PObjects.Forms
             string strError = "";
             if (dm.getDataSet1().CP_SUBJECT.Rows.Count > 0)
             {
-                // This reads the first row of CP_SUBJECT in the dataset, not dvSubject. With no
-                // subject rows or no linked address, strError stays empty, and SetError with an
-                // empty string removes the error mark.
-                DataSet1.CP_SUBJECTRow subject = (DataSet1.CP_SUBJECTRow) dm.getDataSet1().CP_SUBJECT.Rows[0];
+                // The subject of the OKPO of the settings, the one the card shows. With no linked
+                // address, strError stays empty, and SetError with an empty string removes the
+                // error mark.
+                DataSet1.CP_SUBJECTRow subject = dm.tableSubject.FindByOKPO(SettingProgram.Setting.okpo);
                 DataSet1.OR_ADRESSRow adr = subject.OR_ADRESSRow;
                 if (adr != null)
                 {
