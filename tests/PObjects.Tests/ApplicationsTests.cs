@@ -134,29 +134,52 @@ namespace PObjects.Tests
             return (T)control.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
         }
 
+        /// <summary>
+        /// The card of the OKPO shown, its address button clicked and the address dialog answered by inDialog; gives the
+        /// card's address text. An error in inDialog closes the dialog and fails the test.
+        /// </summary>
+        private string ChooseAddressOnTheCard(Action<Form> inDialog)
+        {
+            Exception error = null;
+            using (var form = new Form())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+            {
+                UCCard_Subject card = ShowCard(form, okpo);
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    Form dialog = Application.OpenForms.OfType<FormSingleAddress>().Single();
+                    try
+                    {
+                        inDialog(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                Get<Button>(card, "ButtonADR").PerformClick();
+                Assert.Null(error);
+                return Get<TextBox>(card, "Edit_Adr").Text;
+            }
+        }
+
         [Fact]
         public void AddressChosenOnTheCardIsShownAndSaved()
         {
             dm.tableAtd.Rows.Add(3, null, null, 0, "г. Казань", 5, 0, null, Guid.NewGuid());
             dm.tableAtf.Rows.Add(1, null, null, 0, 3, 2, Guid.NewGuid());
             dm.UpdateDS();
-            using (var form = new Form())
-            using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+            // FormSingleAddress: the town chosen in the tree, "Применить"
+            string shown = ChooseAddressOnTheCard(dialog =>
             {
-                UCCard_Subject card = ShowCard(form, okpo);
-                // FormSingleAddress: the town chosen in the tree, "Применить"
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    Form dialog = Application.OpenForms.OfType<FormSingleAddress>().Single();
-                    TreeView tree = Get<TreeView>(dialog, "trwADT");
-                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
-                    Get<Button>(dialog, "btnOk").PerformClick();
-                };
-                timer.Start();
-                Get<Button>(card, "ButtonADR").PerformClick();
-                Assert.Equal("Республика Татарстан, г. Казань", Get<TextBox>(card, "Edit_Adr").Text);
-            }
+                TreeView tree = Get<TreeView>(dialog, "trwADT");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Get<Button>(dialog, "btnOk").PerformClick();
+            });
+            Assert.Equal("Республика Татарстан, г. Казань", shown);
             // "Сохранить", then the data read again as at a restart
             dm.UpdateDS();
             dm.FillDataSet_1();
@@ -192,40 +215,21 @@ namespace PObjects.Tests
             File.Delete(file);
             dm.UpdateDS();
             string[] units = null;
-            Exception error = null;
-            using (var form = new Form())
-            using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+            // FormSingleAddress: "Поиск адм. единицы" for the town, a double-click on it; the street, house 5, "Применить"
+            string shown = ChooseAddressOnTheCard(dialog =>
             {
-                UCCard_Subject card = ShowCard(form, okpo);
-                // FormSingleAddress: "Поиск адм. единицы" for the town, a double-click on it; the street, house 5, "Применить"
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    Form dialog = Application.OpenForms.OfType<FormSingleAddress>().Single();
-                    try
-                    {
-                        units = Get<TreeView>(dialog, "trwADT").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                        Get<TabControl>(dialog, "tabControl1").SelectedIndex = 1;
-                        Get<TextBox>(dialog, "edtSearchString").Text = "Казан";
-                        Get<Button>(dialog, "btnStartSearch").PerformClick();
-                        typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(Get<ListBox>(dialog, "dbcbSearchResult"), new object[] { EventArgs.Empty });
-                        Get<ComboBox>(dialog, "dbcbStreet").SelectedIndex = 0;
-                        Get<TextBox>(dialog, "edtHome").Text = "5";
-                        Get<Button>(dialog, "btnOk").PerformClick();
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                Get<Button>(card, "ButtonADR").PerformClick();
-                Assert.Null(error);
-                Assert.Equal(new[] { "Казань", "Зеленодольский район" }, units);
-                Assert.Equal("Республика Татарстан, Казань,ул. Баумана,5", Get<TextBox>(card, "Edit_Adr").Text);
-            }
+                units = Get<TreeView>(dialog, "trwADT").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                Get<TabControl>(dialog, "tabControl1").SelectedIndex = 1;
+                Get<TextBox>(dialog, "edtSearchString").Text = "Казан";
+                Get<Button>(dialog, "btnStartSearch").PerformClick();
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Get<ListBox>(dialog, "dbcbSearchResult"), new object[] { EventArgs.Empty });
+                Get<ComboBox>(dialog, "dbcbStreet").SelectedIndex = 0;
+                Get<TextBox>(dialog, "edtHome").Text = "5";
+                Get<Button>(dialog, "btnOk").PerformClick();
+            });
+            Assert.Equal(new[] { "Казань", "Зеленодольский район" }, units);
+            Assert.Equal("Республика Татарстан, Казань,ул. Баумана,5", shown);
             // "Сохранить", then the data read again as at a restart
             dm.UpdateDS();
             dm.FillDataSet_1();
