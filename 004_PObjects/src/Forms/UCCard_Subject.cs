@@ -605,9 +605,21 @@ namespace PObjects.Forms
 
 
 
+        /// <summary>
+        /// Строка субъекта с ОКПО из настроек: если ее нет в наборе (после очистки), добавляется новая с этим ОКПО,
+        /// остальные поля заполняются в карточке и записываются при сохранении.
+        /// </summary>
         internal void CreateSubject()
         {
-            DataRow r = dm.tableSubject.Rows[0];
+            string okpo = SettingProgram.Setting.okpo;
+            if (dm.tableSubject.FindByOKPO(okpo) == null)
+            {
+                DataSet1.CP_SUBJECTRow row = dm.tableSubject.NewCP_SUBJECTRow();
+                row.CPSBJ_OKPO_CODE = okpo;
+                row["MODIF_DATE"] = DateTime.Now;
+                row.IE_GUID = Guid.NewGuid();
+                dm.tableSubject.AddCP_SUBJECTRow(row);
+            }
         }
 
 
