@@ -183,6 +183,47 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void ApplicationSavedOnceInItsFormIsSent()
+        {
+            string okpo = OpenNewBase();
+            DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+            asset.CPASO_NAME = "Склад";
+            asset["CPCST_AMOUNT_1"] = 1000m;
+            asset["IE_GUID"] = Guid.NewGuid();
+            dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+            // a type of the exclusion, as the registry office's packages bring it
+            DataSet1.OR_DOCUMENT_TYPERow type = dm.tableDocumentType.NewOR_DOCUMENT_TYPERow();
+            type.ORDTP_NAME = "Распоряжение об исключении из реестра";
+            type["CPRUT_ID"] = 3;
+            type["IE_GUID"] = Guid.NewGuid();
+            dm.tableDocumentType.AddOR_DOCUMENT_TYPERow(type);
+            dm.UpdateDS();
+
+            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { asset }))
+            using (var answer = new Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                    .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                answer.Start();
+                form.Show();
+                Control[] fields = new[] { "cb_ORDTP_ID", "tb_ORDOC_CODE", "mtbORDOC_DATE", "btnUnloadDocument" }.Select(name => form.Controls.Find(name, true)[0]).ToArray();
+                ((ComboBox)fields[0]).SelectedIndex = 0;
+                fields[1].Text = "R-201";
+                fields[2].Focus();
+                fields[2].Text = "10.12.2026";
+                // "Отправить в CYVEZA" before "Сохранить" is refused; after one "Сохранить" it sends
+                ((Button)fields[3]).PerformClick();
+                Assert.False(Directory.Exists(Folder(okpo, "Export", "4_Disk")));
+                ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["mnbSave"].PerformClick();
+                ((Button)fields[3]).PerformClick();
+            }
+
+            Assert.Equal(new[] { ".p00", ".ppi" }, Directory.GetFiles(Folder(okpo, "Export", "4_Disk")).Select(Path.GetExtension).OrderBy(e => e));
+            dm.FillDataSet_1();
+            Assert.Equal("SentForApproval", dm.tableDocument.Single().GR_DECISION_TYPERow.dev_code);
+        }
+
+        [Fact]
         public void DamagedArchiveIsLoggedAsFailedPackage()
         {
             string okpo = OpenNewBase();

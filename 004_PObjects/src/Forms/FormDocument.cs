@@ -735,10 +735,12 @@ namespace PObjects.Forms
                         rowDocument.Table.Rows.Add(rowDocument);
                     }
                     dm.SaveDocument(rowDocument);
-                    // These fields are re-read because saving may change them in the row.
+                    // These fields are re-read because saving may change them in the row. Under Mono a text box
+                    // bound OnPropertyChanged writes the re-read value back, so the saved row is marked unchanged again.
                     mtbMODIF_DATE.DataBindings[0].ReadValue();
                     tb_ORDOC_COST_FULL.DataBindings[0].ReadValue();
                     tb_ORDOC_COST_OST.DataBindings[0].ReadValue();
+                    rowDocument.AcceptChanges();
                     return true;
                 }
                 catch (Exception ex)
