@@ -129,7 +129,8 @@ namespace PObjects.Tests
             return card;
         }
 
-        private static T Get<T>(Control control, string name)
+        /// <summary>The control's own (designer) field of that name</summary>
+        internal static T Get<T>(Control control, string name)
         {
             return (T)control.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
         }

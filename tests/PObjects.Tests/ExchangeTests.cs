@@ -206,16 +206,17 @@ namespace PObjects.Tests
                     .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 answer.Start();
                 form.Show();
-                Control[] fields = new[] { "cb_ORDTP_ID", "tb_ORDOC_CODE", "mtbORDOC_DATE", "btnUnloadDocument" }.Select(name => form.Controls.Find(name, true)[0]).ToArray();
-                ((ComboBox)fields[0]).SelectedIndex = 0;
-                fields[1].Text = "R-201";
-                fields[2].Focus();
-                fields[2].Text = "10.12.2026";
+                ApplicationsTests.Get<ComboBox>(form, "cb_ORDTP_ID").SelectedIndex = 0;
+                ApplicationsTests.Get<TextBox>(form, "tb_ORDOC_CODE").Text = "R-201";
+                MaskedTextBox date = ApplicationsTests.Get<MaskedTextBox>(form, "mtbORDOC_DATE");
+                date.Focus();
+                date.Text = "10.12.2026";
                 // "Отправить в CYVEZA" before "Сохранить" is refused; after one "Сохранить" it sends
-                ((Button)fields[3]).PerformClick();
+                Button send = ApplicationsTests.Get<Button>(form, "btnUnloadDocument");
+                send.PerformClick();
                 Assert.False(Directory.Exists(Folder(okpo, "Export", "4_Disk")));
-                ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["mnbSave"].PerformClick();
-                ((Button)fields[3]).PerformClick();
+                ApplicationsTests.Get<ToolStripButton>(form, "mnbSave").PerformClick();
+                send.PerformClick();
             }
 
             Assert.Equal(new[] { ".p00", ".ppi" }, Directory.GetFiles(Folder(okpo, "Export", "4_Disk")).Select(Path.GetExtension).OrderBy(e => e));

@@ -181,7 +181,7 @@ namespace PObjects.Tests
             try
             {
                 // "Очистить", the question answered "No" (clear without unloading), then "Очистка данных завершена."
-                Get<Button>(form1, "btnClear").PerformClick();
+                ApplicationsTests.Get<Button>(form1, "btnClear").PerformClick();
                 Application.DoEvents();
 
                 Assert.False(form1.IsDisposed);
@@ -201,11 +201,6 @@ namespace PObjects.Tests
                 form1.Close();
                 Application.DoEvents();
             }
-        }
-
-        private static T Get<T>(Form1 form, string name)
-        {
-            return (T)typeof(Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>
@@ -236,19 +231,19 @@ namespace PObjects.Tests
             {
                 // Объекты: the vehicle chosen, "Удалить объект", the question answered "Yes"
                 timer.Stop();
-                Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
+                ApplicationsTests.Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
                 Application.DoEvents();
-                DataGridView grid = Get<DataGridView>(form1, "gridAssetsObject");
+                DataGridView grid = ApplicationsTests.Get<DataGridView>(form1, "gridAssetsObject");
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 using (var yes = new Timer { Interval = 100 })
                 {
                     yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
                         .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == (f.Text == "Вопрос" ? "Yes" : "No") || b.Text == "OK").PerformClick());
                     yes.Start();
-                    Get<Button>(form1, "ButtonDelete").PerformClick();
+                    ApplicationsTests.Get<Button>(form1, "ButtonDelete").PerformClick();
                 }
 
-                Assert.Equal("2", Get<TextBox>(form1, "Edit_kolvo").Text);
+                Assert.Equal("2", ApplicationsTests.Get<TextBox>(form1, "Edit_kolvo").Text);
                 var read = new DataSet1.CP_ASSETS_OBJECTDataTable();
                 new DataSet1TableAdapters.CP_ASSETS_OBJECTTableAdapter().Fill(read);
                 Assert.Equal(new[] { "Здание", "Земельный участок" }, read.Select(r => r.CPASO_NAME));
@@ -270,7 +265,7 @@ namespace PObjects.Tests
             Form1 form1 = StartWithObjects();
             try
             {
-                Assert.Equal(order, Get<DataGridView>(form1, "gridAssetsObject").Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex));
+                Assert.Equal(order, ApplicationsTests.Get<DataGridView>(form1, "gridAssetsObject").Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex));
             }
             finally
             {
@@ -287,9 +282,9 @@ namespace PObjects.Tests
             try
             {
                 // Объекты: a click on the vehicle's row header
-                Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
+                ApplicationsTests.Get<TabControl>(form1, "tabControl1").SelectedIndex = 2;
                 Application.DoEvents();
-                DataGridView grid = Get<DataGridView>(form1, "gridAssetsObject");
+                DataGridView grid = ApplicationsTests.Get<DataGridView>(form1, "gridAssetsObject");
                 System.Drawing.Rectangle header = grid.GetRowDisplayRectangle(2, true);
                 var click = new MouseEventArgs(MouseButtons.Left, 1, grid.RowHeadersWidth / 2, header.Y + header.Height / 2, 0);
                 foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
@@ -346,7 +341,7 @@ namespace PObjects.Tests
             try
             {
                 // "Перевесить адреса на актуальные адреса ФИАС"
-                Get<ToolStripMenuItem>(form1, "miTranslet2NewAdrToolStripMenuItem").PerformClick();
+                ApplicationsTests.Get<ToolStripMenuItem>(form1, "miTranslet2NewAdrToolStripMenuItem").PerformClick();
 
                 var fias = new DataSet1.AF_ADDOBJDataTable();
                 new DataSet1TableAdapters.AF_ADDOBJTableAdapter().Fill(fias);
