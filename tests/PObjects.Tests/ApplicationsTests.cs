@@ -68,6 +68,32 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void ApplicationSavedOrOpenedAndClosedLeavesNoChange()
+        {
+            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { AddAssetAndExclusionType(dm) }))
+            {
+                form.Show();
+                Get<ComboBox>(form, "cb_ORDTP_ID").SelectedIndex = 0;
+                Get<TextBox>(form, "tb_ORDOC_CODE").Text = "R-203";
+                MaskedTextBox date = Get<MaskedTextBox>(form, "mtbORDOC_DATE");
+                date.Focus();
+                date.Text = "10.12.2026";
+                Get<ToolStripButton>(form, "mnbSave").PerformClick();
+                Assert.False(dm.HasChangeDataSet());
+                form.Close();
+            }
+            Assert.False(dm.HasChangeDataSet());
+
+            // opened from the list and closed without a change
+            using (var form = new FormDocument(TypeAction.Edit, TYPEDOC.tdObj, dm.tableDocument.Single().ORDOC_ID, "DelObject", null))
+            {
+                form.Show();
+                form.Close();
+            }
+            Assert.False(dm.HasChangeDataSet());
+        }
+
+        [Fact]
         public void SubjectCardRulesRejectAWrongValueAndAcceptARightOne()
         {
             using (var form = new Form())
@@ -127,6 +153,23 @@ namespace PObjects.Tests
             form.Show();
             card.Init_AllDataBinding(false);
             return card;
+        }
+
+        /// <summary>A saved registered object and a type of the exclusion, as the registry office's packages bring it</summary>
+        internal static DataSet1.CP_ASSETS_OBJECTRow AddAssetAndExclusionType(DM dm)
+        {
+            DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
+            asset.CPASO_NAME = "Склад";
+            asset["CPCST_AMOUNT_1"] = 1000m;
+            asset["IE_GUID"] = Guid.NewGuid();
+            dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
+            DataSet1.OR_DOCUMENT_TYPERow type = dm.tableDocumentType.NewOR_DOCUMENT_TYPERow();
+            type.ORDTP_NAME = "Распоряжение об исключении из реестра";
+            type["CPRUT_ID"] = 3;
+            type["IE_GUID"] = Guid.NewGuid();
+            dm.tableDocumentType.AddOR_DOCUMENT_TYPERow(type);
+            dm.UpdateDS();
+            return asset;
         }
 
         /// <summary>The control's own (designer) field of that name</summary>

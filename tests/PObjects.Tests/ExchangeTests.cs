@@ -186,20 +186,8 @@ namespace PObjects.Tests
         public void ApplicationSavedOnceInItsFormIsSent()
         {
             string okpo = OpenNewBase();
-            DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
-            asset.CPASO_NAME = "Склад";
-            asset["CPCST_AMOUNT_1"] = 1000m;
-            asset["IE_GUID"] = Guid.NewGuid();
-            dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
-            // a type of the exclusion, as the registry office's packages bring it
-            DataSet1.OR_DOCUMENT_TYPERow type = dm.tableDocumentType.NewOR_DOCUMENT_TYPERow();
-            type.ORDTP_NAME = "Распоряжение об исключении из реестра";
-            type["CPRUT_ID"] = 3;
-            type["IE_GUID"] = Guid.NewGuid();
-            dm.tableDocumentType.AddOR_DOCUMENT_TYPERow(type);
-            dm.UpdateDS();
 
-            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { asset }))
+            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { ApplicationsTests.AddAssetAndExclusionType(dm) }))
             using (var answer = new Timer { Interval = 100 })
             {
                 answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()

@@ -557,6 +557,13 @@ namespace PObjects.Forms
                             break;
                     }
                 }
+                else
+                {
+                    // Под Mono форма перед закрытием проверяет поля, и привязки пишут в строку ее же
+                    // значения: такая строка остается без изменений
+                    if (vRowDocument.Row.RowState == DataRowState.Modified)
+                        vRowDocument.Row.AcceptChanges();
+                }
             }
             catch (Exception ex)
             {
