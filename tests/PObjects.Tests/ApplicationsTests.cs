@@ -70,14 +70,8 @@ namespace PObjects.Tests
         [Fact]
         public void ApplicationSavedOrOpenedAndClosedLeavesNoChange()
         {
-            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { AddAssetAndExclusionType(dm) }))
+            using (FormDocument form = ShowNewExclusion(dm, "R-203"))
             {
-                form.Show();
-                Get<ComboBox>(form, "cb_ORDTP_ID").SelectedIndex = 0;
-                Get<TextBox>(form, "tb_ORDOC_CODE").Text = "R-203";
-                MaskedTextBox date = Get<MaskedTextBox>(form, "mtbORDOC_DATE");
-                date.Focus();
-                date.Text = "10.12.2026";
                 Get<ToolStripButton>(form, "mnbSave").PerformClick();
                 Assert.False(dm.HasChangeDataSet());
                 form.Close();
@@ -155,8 +149,11 @@ namespace PObjects.Tests
             return card;
         }
 
-        /// <summary>A saved registered object and a type of the exclusion, as the registry office's packages bring it</summary>
-        internal static DataSet1.CP_ASSETS_OBJECTRow AddAssetAndExclusionType(DM dm)
+        /// <summary>
+        /// The form of a new exclusion of a saved registered object, shown, with its document type (as the registry
+        /// office's packages bring it), number and date typed in
+        /// </summary>
+        internal static FormDocument ShowNewExclusion(DM dm, string number)
         {
             DataSet1.CP_ASSETS_OBJECTRow asset = dm.tableAssetsObject.NewCP_ASSETS_OBJECTRow();
             asset.CPASO_NAME = "Склад";
@@ -169,7 +166,14 @@ namespace PObjects.Tests
             type["IE_GUID"] = Guid.NewGuid();
             dm.tableDocumentType.AddOR_DOCUMENT_TYPERow(type);
             dm.UpdateDS();
-            return asset;
+            var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { asset });
+            form.Show();
+            Get<ComboBox>(form, "cb_ORDTP_ID").SelectedIndex = 0;
+            Get<TextBox>(form, "tb_ORDOC_CODE").Text = number;
+            MaskedTextBox date = Get<MaskedTextBox>(form, "mtbORDOC_DATE");
+            date.Focus();
+            date.Text = "10.12.2026";
+            return form;
         }
 
         /// <summary>The control's own (designer) field of that name</summary>

@@ -187,18 +187,12 @@ namespace PObjects.Tests
         {
             string okpo = OpenNewBase();
 
-            using (var form = new FormDocument(TypeAction.Add, TYPEDOC.tdObj, 0, "DelObject", new[] { ApplicationsTests.AddAssetAndExclusionType(dm) }))
+            using (FormDocument form = ApplicationsTests.ShowNewExclusion(dm, "R-201"))
             using (var answer = new Timer { Interval = 100 })
             {
                 answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
                     .ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 answer.Start();
-                form.Show();
-                ApplicationsTests.Get<ComboBox>(form, "cb_ORDTP_ID").SelectedIndex = 0;
-                ApplicationsTests.Get<TextBox>(form, "tb_ORDOC_CODE").Text = "R-201";
-                MaskedTextBox date = ApplicationsTests.Get<MaskedTextBox>(form, "mtbORDOC_DATE");
-                date.Focus();
-                date.Text = "10.12.2026";
                 // "Отправить в CYVEZA" before "Сохранить" is refused; after one "Сохранить" it sends
                 Button send = ApplicationsTests.Get<Button>(form, "btnUnloadDocument");
                 send.PerformClick();
