@@ -20,7 +20,7 @@ namespace PObjects.Tests
 
         // The data sheet first, then MetaData (name, type, lookup sheet, caption, "not null" per column)
         // and the lookup sheet it names.
-        private void MakeFile(object secondAmount)
+        private void MakeFile(object secondAmount, string firstColumnRule = "not null")
         {
             using (var book = new XLWorkbook())
             {
@@ -35,7 +35,7 @@ namespace PObjects.Tests
                 data.Cell(3, 2).Value = "Земля";
                 data.Cell(3, 3).Value = secondAmount;
                 var meta = book.AddWorksheet("MetaData");
-                string[,] columns = { { "CPASO_NAME", "String", null, "Наименование", "not null" },
+                string[,] columns = { { "CPASO_NAME", "String", null, "Наименование", firstColumnRule },
                                       { "CPPRT_ID", "Выбор из списка", "CP_PROPERTY_TYPE", "Вид", null },
                                       { "CPCST_AMOUNT_1", "Decimal", null, "Стоимость", null } };
                 for (int c = 0; c < 3; c++)
@@ -70,6 +70,10 @@ namespace PObjects.Tests
             Assert.Equal(1, data.Rows[1]["CPPRT_ID"]);
             Assert.Equal("Стоимость", data.Columns["CPCST_AMOUNT_1"].Caption);
             Assert.NotNull(data.ParentRelations["data__CPPRT_ID"]);
+
+            // With no column required, the metadata's column A ends at its caption row
+            MakeFile(200, null);
+            Assert.True(new LoadFromEXCEL().Load(file));
         }
 
         [Fact]

@@ -81,7 +81,7 @@ namespace PObjects.Actions
                 String clmType      = dataArray[2, i].ToString();
                 String clmDicName   = dataArray[3, i] != null ? dataArray[3, i].ToString() : null;
                 String clmCaption   = dataArray[4, i].ToString();
-                String addInfo      = dataArray[5, i] != null ? dataArray[5, i].ToString() : null;
+                String addInfo      = dataArray.GetUpperBound(0) >= 5 && dataArray[5, i] != null ? dataArray[5, i].ToString() : null;
 
                 Type type = GetType(clmType);
 
