@@ -184,6 +184,8 @@ namespace PObjects.CommonClass.Package
 				
                 PartFileInfo partFileInfo=new PartFileInfo(fileName);
 				partFileInfo.ArchiveName = archiveName;
+				if (xmlReader.IsEmptyElement)
+					return partFileInfo;
 
 				// A Fragment is written as an empty element, so it has no end tag. The first end
 				// tag found here is the File's own end tag, which closes this file.
