@@ -16,10 +16,11 @@ namespace CustomExtensions
             List<OR_DOCUMENTRow> mylist = new List<OR_DOCUMENTRow>();
             foreach (OR_DOCUMENTRow row in table.Rows)
             {
-                // A row whose related GR_DECISION_TYPE row is null or has a null dev_code throws
-                // here instead of being skipped; the comparison with "NotAccepted" is ordinal and
+                // A row whose related GR_DECISION_TYPE row is null or has a null dev_code is
+                // treated as not rejected; the comparison with "NotAccepted" is ordinal and
                 // case-sensitive.
-                if (!row.GR_DECISION_TYPERow.dev_code.Equals("NotAccepted")) { mylist.Add(row); }
+                var decision = row.GR_DECISION_TYPERow;
+                if (decision == null || !"NotAccepted".Equals(decision["dev_code"])) { mylist.Add(row); }
             }
             // The result is a list built in full on each call, so later changes to the table do
             // not affect it.
