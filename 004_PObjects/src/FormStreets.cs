@@ -79,8 +79,7 @@ namespace PObjects
 
                         if (this.dblbxStreets.SelectedValue == null)
                         {
-                            fModeForm = TModeForm.NotActiveStreet;
-                            break;
+                            goto case TModeForm.NotActiveStreet;
                         }
 
                         this.edtSelectedStreet.Text = this.dblbxStreets.Text;
