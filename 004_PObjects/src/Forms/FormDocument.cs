@@ -1096,15 +1096,26 @@ namespace PObjects.Forms
                     if (loader.Load(dialog.FileName))
                     {
                         DataSet data = loader.getData();
+                        HashSet<DataRow> rowsBefore = new HashSet<DataRow>();
+                        foreach (DataRow row in dm.tableDocumentList.Rows)
+                        {
+                            rowsBefore.Add(row);
+                        }
                         try
                         {
                             AddDocListFromExcel(data.Tables["data"]);
                         }
                         catch (Exception ex)
                         {
-                            // Every pending change in the positions table is rejected, not only
-                            // the rows from this file.
-                            dm.tableDocumentList.RejectChanges();
+                            // Only the rows added from this file are removed; other pending
+                            // changes in the positions table are kept.
+                            foreach (DataRow row in new List<DataRow>(dm.tableDocumentList.Select(null, null, DataViewRowState.Added)))
+                            {
+                                if (!rowsBefore.Contains(row))
+                                {
+                                    row.RejectChanges();
+                                }
+                            }
                             throw new Exception("Ошибка при добавлении данных из Excel в DataSet", ex);
                         }
                     }
