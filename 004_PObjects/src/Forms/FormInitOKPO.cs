@@ -53,7 +53,17 @@ namespace PObjects.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.fill();
+            // The dialog closes with OK only once fill() has taken every field; under Mono a
+            // button's own DialogResult would close it before this handler runs.
+            try
+            {
+                this.fill();
+                this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
