@@ -523,7 +523,7 @@ namespace PObjects.Forms
                 mapControls.Add(CPASO_USE_PERIODColumn, tbUsePeriod);
                 // The lock on the OKOF code and usage period follows isEditOKOF on the row, and in
                 // Show mode this step is skipped entirely.
-                if(!typeAction.Equals( TypeAction.Show))
+                if(!typeAction.Equals( TypeAction.Show) && vRowObject.Row is DataSet1.OR_DOCUMENT_LISTRow)
                 {
 	                // The row is cast to the document list type here.
 	                DataSet1.OR_DOCUMENT_LISTRow drow = (DataSet1.OR_DOCUMENT_LISTRow)vRowObject.Row;
@@ -1041,7 +1041,7 @@ namespace PObjects.Forms
                 
                 // The duplicate-check rules are built only for editable modes and use the row as a
                 // document list row.
-                if (!typeAction.Equals(TypeAction.Show))
+                if (!typeAction.Equals(TypeAction.Show) && vRowObject.Row is DataSet1.OR_DOCUMENT_LISTRow)
                 {
                     builderRule = new BuilderRuleCheckDublicate((DataSet1.OR_DOCUMENT_LISTRow)vRowObject.Row);
                 }
