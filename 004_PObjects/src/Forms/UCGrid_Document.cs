@@ -257,6 +257,7 @@ namespace PObjects.Forms
                         // These are the OR_DOCUMENT_DOC rows of the document itself, separate from
                         // those of each list row handled below.
                         DataSet1.OR_DOCUMENT_DOCRow[] rowDODs = rowDoc.GetOR_DOCUMENT_DOCRows();
+                        System.Collections.Generic.List<DataRow> deletedRows = new System.Collections.Generic.List<DataRow>();
 
                         //Строки-данные для сущности CP_SUBJECT_CHANGE
                         Logger.LogDegug("Удаляем CP_SUBJECT_CHANGE кол-во: " + rowSCs.Length);
@@ -267,9 +268,11 @@ namespace PObjects.Forms
                             if (rowAdr != null)
                             {
                                 rowAdr.Delete();
+                                deletedRows.Add(rowAdr);
                             }
 
                             item.Delete();
+                            deletedRows.Add(item);
                         }
 
                         Logger.LogDegug("Удаляем OR_DOCUMENT_LIST кол-во: " + rowDOLs.Length);
@@ -280,6 +283,7 @@ namespace PObjects.Forms
                             if (rowAdr != null)
                             {
                                 rowAdr.Delete();
+                                deletedRows.Add(rowAdr);
                             }
 
                             //OR_DOCUMENT_DOC (дочерняя таблица)
@@ -287,6 +291,7 @@ namespace PObjects.Forms
                             foreach (DataSet1.OR_DOCUMENT_DOCRow item_ in rowDODs_)
                             {
                                 item_.Delete();
+                                deletedRows.Add(item_);
                             }
 
                             //OR_DOCUMENT_LIST_UPDATE (дочерняя таблица к таблице OR_DOCUMENT_LIST)
@@ -295,20 +300,42 @@ namespace PObjects.Forms
                             {
                                 DataSet1.OR_DOCUMENT_LIST_UPDATERow item_ = (DataSet1.OR_DOCUMENT_LIST_UPDATERow)rowDOLU;
                                 item_.Delete();
+                                deletedRows.Add(item_);
                             }
                             
                             item.Delete();
+                            deletedRows.Add(item);
                         }
 
                         Logger.LogDegug("Удаляем OR_DOCUMENT_DOC кол-во: " + rowDODs.Length);
                         foreach (DataSet1.OR_DOCUMENT_DOCRow item in rowDODs)
                         {
                             item.Delete();
+                            deletedRows.Add(item);
                         }
 
                         // The row is marked deleted first, then passed to SaveDocument.
                         rowDoc.Delete();
-                        dm.SaveDocument(rowDoc);
+                        deletedRows.Add(rowDoc);
+                        try
+                        {
+                            dm.SaveDocument(rowDoc);
+                        }
+                        catch
+                        {
+                            // Restore the rows marked deleted above when saving does not succeed.
+                            bool enforce = dm.getDataSet1().EnforceConstraints;
+                            dm.getDataSet1().EnforceConstraints = false;
+                            foreach (DataRow deletedRow in deletedRows)
+                            {
+                                if (deletedRow.RowState == DataRowState.Deleted)
+                                {
+                                    deletedRow.RejectChanges();
+                                }
+                            }
+                            dm.getDataSet1().EnforceConstraints = enforce;
+                            throw;
+                        }
                     }
                     else
                     {
@@ -322,8 +349,9 @@ namespace PObjects.Forms
 			}
 			catch(Exception ex)
 			{
-				// Failures here are only logged; no message box is shown.
+				// Failures here are logged and shown to the user.
 				Logger.LogException("Ошибка при удалении документа", ex);
+				MessageBox.Show(ex.Message, "Ошибка при удалении документа", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally
 			{
