@@ -66,6 +66,7 @@ namespace PObjects
 		/// street "A--&gt;B", home "5" and office "7", this gives "Индекс 101, A, B, 5 - 7".
 		/// </summary>
 		public String GetStrFullAdress()	{
+			_fullAdress = "";
 			AddFullAdress(GetPostIndex());
 			AddFullAdress(GetStreet());
 			AddFullAdress(GetHome());
