@@ -23,16 +23,17 @@ namespace PObjects
 
         #region SQL
         /// <summary>
-        /// The joins return prt_dev_code and msu_dev_code, which PrintNew2_1 filters on and
-        /// doPrintTotal2 uses for unit scaling.
+        /// The joins return prt_dev_code, msu_dev_code and msu2_dev_code (the units of the initial
+        /// and residual cost), which PrintNew2_1 filters on and doPrintTotal2 uses for unit scaling.
         /// </summary>
         private const string sqlQObject = @"
-SELECT s.*, a.ADR_FULL_ADRESS, prt.[dev_code] as prt_dev_code, msu.[dev_code] as msu_dev_code
+SELECT s.*, a.ADR_FULL_ADRESS, prt.[dev_code] as prt_dev_code, msu.[dev_code] as msu_dev_code, msu2.[dev_code] as msu2_dev_code
 FROM [CP_ASSETS_OBJECT] AS s 
     LEFT OUTER JOIN OR_ADRESS AS a ON s.ORADR_ADRESS_ID = a.ORADR_ADRESS_ID
     LEFT OUTER JOIN AF_ADDOBJ AS b ON a.AF_ADDOBJ_ID = b.ID
     LEFT JOIN [CP_PROPERTY_TYPE] as prt ON s.[CPPRT_ID] = prt.[CPPRT_ID]
     left join [OR_MESUREMENT_UNIT] msu on s.[ORMSU_ID_Amount_1] = msu.[ORMSU_ID] 
+    left join [OR_MESUREMENT_UNIT] msu2 on s.[ORMSU_ID_Amount_2] = msu2.[ORMSU_ID]
 WHERE (CPOST_ID in (select CPOST_ID from [CP_OBJECT_STATUS] where dev_code = 'Actual'))";
 
         private const string sqlQSubject = @"
@@ -979,7 +980,7 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
                 // two should agree.
                 decimal k = Common.Get_AmountValue(dl.Row[ColumnName_CPCST_AMOUNT_1], dl.Row[ColumnName_MSU_DEV_CODE]);
                 totalAmaount1 += k;
-                decimal g = Common.Get_AmountValue(dl.Row[ColumnName_CPCST_AMOUNT_2], dl.Row[ColumnName_MSU_DEV_CODE]); ;
+                decimal g = Common.Get_AmountValue(dl.Row[ColumnName_CPCST_AMOUNT_2], dl.Row["msu2_dev_code"]); ;
                 totalAmaount2 += g;
             }
 
@@ -1055,9 +1056,9 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
                 if (!string.IsNullOrEmpty(dl[ColumnName_CPASO_SQUARE].ToString()))
                 {
                     int rate;
-                    // Unboxing casts need the column to hold an int and a non-null value; a DBNull
-                    // unit with a filled area throws InvalidCastException.
-                    switch ((int)dl[ColumnName_ORMSU_ID_SQUARE])
+                    // Unboxing casts need the column to hold an int; a DBNull unit with a filled
+                    // area falls to the default rate.
+                    switch (dl[ColumnName_ORMSU_ID_SQUARE] == DBNull.Value ? 0 : (int)dl[ColumnName_ORMSU_ID_SQUARE])
                     {
                         case 17:
                             rate = 1;
@@ -1079,7 +1080,7 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
                 if (!string.IsNullOrEmpty(dl[ColumnName_CPASO_SQUARE_H].ToString()))
                 {
                     int rate;
-                    switch ((int)dl[ColumnName_ORMSU_ID_SQUARE_H])
+                    switch (dl[ColumnName_ORMSU_ID_SQUARE_H] == DBNull.Value ? 0 : (int)dl[ColumnName_ORMSU_ID_SQUARE_H])
                     {
                         case 17:
                             rate = 1;
@@ -1289,7 +1290,7 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
             {
                 // The rejection check comes before the null check on the request type, so a
                 // rejected document without a type is skipped rather than raising an error.
-                if (rowDoc.GR_DECISION_TYPERow.dev_code.Equals("NotAccepted")) continue;
+                if (rowDoc.GR_DECISION_TYPERow != null && rowDoc.GR_DECISION_TYPERow.dev_code.Equals("NotAccepted")) continue;
                 if (rowDoc.CP_REQUEST_UPD_TYPERow == null) throw new Exception("В заявлении (" + rowDoc.ORDOC_CODE + ") не указан вид заявления.");
                 if (rowDoc.CP_REQUEST_UPD_TYPERow.dev_code.Equals("InsObject"))
                 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
 using PObjects.Actions;
+using PObjects.CommonClass;
 using PObjects.Reports;
 using Xunit;
 
@@ -182,9 +183,19 @@ namespace PObjects.Tests
                 asset["CPOST_ID"] = 1;
                 asset["CPCST_AMOUNT_1"] = 1000m;
                 asset["ORMSU_ID_AMOUNT_1"] = 1;
+                if (type == 1) // the residual cost in thousands of rubles, a unit of the registry's dictionary
+                {
+                    asset["CPCST_AMOUNT_2"] = 2m;
+                    asset["ORMSU_ID_AMOUNT_2"] = 2;
+                }
                 asset["IE_GUID"] = Guid.NewGuid();
                 dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
             }
+            DataSet1.OR_MESUREMENT_UNITRow thousands = dm.tableMesurementUnit.NewOR_MESUREMENT_UNITRow();
+            thousands["ORMSU_ID"] = 2;
+            thousands["dev_code"] = Constants.MSU_THOUSAND_RUBLES;
+            thousands["IE_GUID"] = Guid.NewGuid();
+            dm.tableMesurementUnit.Rows.Add(thousands);
             dm.UpdateDS();
             Directory.CreateDirectory(folder);
             string[] before = Directory.GetFiles(folder);
@@ -199,7 +210,7 @@ namespace PObjects.Tests
             Assert.Contains("______________ Иванов П. С.", text[0]);
             string total = text[1].Split('\n').Single(line => line.Contains("ИТОГО: "));
             Assert.Matches("^<tr><td colspan=\"2\"[^>]*>Количество объектов: </td><td>2</td><td colspan=\"5\"></td>"
-                + "<td[^>]*>ИТОГО: </td><td[^>]*>2000</td><td[^>]*>0</td></tr>$", total);
+                + "<td[^>]*>ИТОГО: </td><td[^>]*>2000</td><td[^>]*>2000</td></tr>$", total);
         }
     }
 }
