@@ -355,17 +355,15 @@ namespace PObjects.Reports
                                         ComObjects.Release(tmp);
 						            }
 
-                                    // The residual value is only computed when both the initial
-                                    // cost and the use period are present; otherwise
-                                    // OST_AMOUNT_CALC stays DBNull and its cell is left blank.
-                                    if (!row.IsNull("CPCST_AMOUNT_1") && !row.IsNull("CPASO_USE_PERIOD"))
+                                    // The residual value is only computed when the initial
+                                    // cost, the use period and the valuation date are present;
+                                    // otherwise OST_AMOUNT_CALC stays DBNull and its cell is left blank.
+                                    if (!row.IsNull("CPCST_AMOUNT_1") && !row.IsNull("CPASO_USE_PERIOD") && !row.IsNull("CPCST_DATE_AMOUNT_1"))
 						            {
                                         decimal amount = (decimal)row["CPCST_AMOUNT_1"];
                                         int period = (int)row["CPASO_USE_PERIOD"];
-                                        // The valuation date is cast without a null check, so a
-                                        // row that has a cost and a period but no
-                                        // CPCST_DATE_AMOUNT_1 throws here and the whole report
-                                        // falls into the outer catch.
+                                        // The valuation date has been checked for null above, so
+                                        // a row without CPCST_DATE_AMOUNT_1 never reaches this cast.
                                         DateTime asOfDate = (DateTime)row["CPCST_DATE_AMOUNT_1"];
                                         DateTime calcDate = DateTime.Now;
                                         // The value is computed against the current moment, so the
