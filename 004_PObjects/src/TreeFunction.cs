@@ -213,6 +213,7 @@ namespace PObjects
             String FullName = "";
             String ParentAddrees = "";
             String separator = "";
+            bool noteInText = false;
             // A new address not yet saved has a negative (temporary) key
             if (ID != 0)
             {
@@ -227,8 +228,8 @@ namespace PObjects
 
                 String Index = dv[0].Row[dm.tableAdress.ORADR_POST_INDEXColumn].ToString();
                 String House = dv[0].Row[dm.tableAdress.ORADR_HOMEColumn].ToString();
-                // The note is used twice: as the full text when there is no parent ATD, and
-                // appended again at the end whenever it is non-empty.
+                // The note is used as the full text when there is no parent ATD, and otherwise
+                // appended at the end whenever it is non-empty.
                 separator = dv[0].Row[dm.tableAdress.ORADR_NOTEColumn].ToString();
                 String BoxId = dv[0].Row[dm.tableAdress.ORADR_ABON_BOXColumn].ToString();
                 String Office = dv[0].Row[dm.tableAdress.ORADR_OFFICEColumn].ToString();
@@ -261,7 +262,10 @@ namespace PObjects
                     FullName = ParentAddrees;
                 }
                 else
+                {
                     FullName = separator;
+                    noteInText = true;
+                }
                 if (Index != String.Empty)
                     FullName = "Индекс " + Index + ", " + FullName;
                 if (BoxId != String.Empty)
@@ -271,15 +275,15 @@ namespace PObjects
                 FullName = "";
             if (separator != "")
             {
-                if (FullName.Length > 0)
+                if (FullName.Length > 0 && !noteInText)
                     FullName = FullName + ", " + separator;
-                else
+                else if (!noteInText)
                     FullName = separator;
                 string temp = FullName.ToUpper().Trim();
                 // If the note text contains "ВНЕ РТ" after its start, the whole result shrinks to
-                // the 7 characters starting at that mark; at position 0 it is left as it is.
+                // at most 7 characters starting at that mark; at position 0 it is left as it is.
                 if (temp.IndexOf("ВНЕ РТ") > 0)
-                    FullName = temp.Substring(temp.IndexOf("ВНЕ РТ"), 7);
+                    FullName = temp.Substring(temp.IndexOf("ВНЕ РТ"), Math.Min(7, temp.Length - temp.IndexOf("ВНЕ РТ")));
             }
             FullName = FullName.Trim();
             return FullName;

@@ -139,6 +139,12 @@ namespace PObjects.Tests
             row["ORADR_HOME"] = "7";
             dm.AddRow(dm.tableAdress.TableName, row);
             Assert.Equal("Республика Татарстан, г. Казань,ул. Баумана,7", TreeFunction.AddressFullName((int)row["ORADR_ADRESS_ID"], 2));
+
+            // An old address, with no unit: its note is its whole text, once
+            row = dm.NewRow(dm.tableAdress.TableName);
+            row["ORADR_NOTE"] = "г. Казань, ул. Пушкина, 1";
+            dm.AddRow(dm.tableAdress.TableName, row);
+            Assert.Equal("г. Казань, ул. Пушкина, 1", TreeFunction.AddressFullName((int)row["ORADR_ADRESS_ID"], 2));
         }
 
         [Fact]
