@@ -547,10 +547,11 @@ namespace PObjects.blLoadUnload
                 XmlElement xmlBody = xmlDoc.CreateElement("Body");
                 messageNode.AppendChild(xmlBody);
 
-                // Every row of the assets table is exported, deleted rows included, and a deleted
-                // row throws when its values are read.
+                // Every row of the assets table is exported except deleted ones, whose values
+                // cannot be read.
                 DataRow[] rows = new DataRow[dm.tableAssetsObject.Rows.Count];
                 dm.tableAssetsObject.Rows.CopyTo(rows, 0);
+                rows = rows.Where(r => r.RowState != DataRowState.Deleted).ToArray();
 
                 UnloadTable(xmlBody, dm.tableAssetsObject, rows, listIgnorColumns);
 
