@@ -129,11 +129,11 @@ namespace PObjects.blLoadUnload
                     {
                         
                         // Files are matched by the pack number as a name prefix in each working
-                        // folder; the archive and send folders name files by okpo first, so this
-                        // prefix finds them only where the okpo prefix is absent.
+                        // folder; the archive and send folders name files by okpo first, so there
+                        // the prefix is okpo and the pack number.
                         FileInfo[] flData = dataInfo.GetFiles(pack.NumPack + "*.*");
-                        FileInfo[] flArchive = archiveInfo.GetFiles(pack.NumPack + "*.*");
-                        FileInfo[] flSend = sendInfo.GetFiles(pack.NumPack + "*.*");
+                        FileInfo[] flArchive = archiveInfo.GetFiles(setting.okpo + "_" + pack.NumPack + "*.*");
+                        FileInfo[] flSend = sendInfo.GetFiles(setting.okpo + "_" + pack.NumPack + "*.*");
                         Logging.Logger.LogInfo("Удаляем пакет: " + pack.NumPack
                                                 + " xml: " + flData.Count().ToString()
                                                 + "; zip: " + flArchive.Count().ToString()
