@@ -196,9 +196,9 @@ namespace PObjects.blMail
 
         public void FindEmailFrom( ExchangeService  service, string pattern, string dir)
         {
-            // Each FindItems call asks for at most 10 items with the same view, offset zero. The
-            // loop moves forward only because the messages just processed have been deleted; an
-            // item that stayed in the inbox would come back on the next page.
+            // Each FindItems call asks for at most 10 items with the same view. The loop moves
+            // forward because the messages just processed have been deleted, and the offset skips
+            // items that are not email messages and stay in the inbox.
             var view = new ItemView(10);
             FindItemsResults<Item> res = null;
             do
@@ -232,6 +232,11 @@ namespace PObjects.blMail
                                     {
                                         i++;
                                         FileAttachment fa = av as FileAttachment;
+                                        if (fa == null)
+                                        {
+                                            Logger.LogWarning("Пропустим вложение, не являющееся файлом: " + av.Name);
+                                            continue;
+                                        }
                                         fa.Load();
                                         Logger.LogDegug("файл (" + i + "/"+ message.Attachments.Count+ "): " + fa.Name);
                                         // GetFileName drops any folder part of the attachment
@@ -267,6 +272,7 @@ namespace PObjects.blMail
                         message.Delete(DeleteMode.HardDelete);
                     }
                 }
+                view.Offset += res.Items.Count(x => !(x is EmailMessage));
             } while (res.MoreAvailable);
         }
 
@@ -431,11 +437,6 @@ namespace PObjects.blMail
 
                     foreach (var otv in o)
                     {
-                        // Names without "_" make IndexOf return -1 and Substring throw, stopping
-                        // the extraction of the remaining files.
-                        int i = otv.Name.IndexOf('_');
-                        var fileName = otv.Name.Substring(0, i);
-
                         var dPath = Path.Combine(pathData, otv.Name);
                         var bPath = Path.Combine(pathBackup, otv.Name);
 
