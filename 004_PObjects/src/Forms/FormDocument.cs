@@ -83,7 +83,7 @@ namespace PObjects.Forms
                     vRowDocument = viewDocument[0];
                     dRowDocument = (DataSet1.OR_DOCUMENTRow)vRowDocument.Row;
                     // Редактировать можно только проект или приостановленное заявление
-                    if (!dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Project") && !dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Paused"))
+                    if (dRowDocument.GR_DECISION_TYPERow != null && !dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Project") && !dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Paused"))
                     {
                         // Only Project or Paused applications stay editable. Any other status
                         // opens as Show, which then affects the subject branch and whether the
@@ -647,7 +647,7 @@ namespace PObjects.Forms
                     foreach (DataSet1.OR_DOCUMENT_LISTRow rowOtherList in rowList.CP_ASSETS_OBJECTRow.GetOR_DOCUMENT_LISTRows())
                     {
                         DataSet1.OR_DOCUMENTRow rowOtherDocument = rowOtherList.OR_DOCUMENTRow;
-                        if (rowOtherDocument.GR_DECISION_TYPERow.dev_code.Equals("Accepted")
+                        if (rowOtherDocument.GR_DECISION_TYPERow != null && rowOtherDocument.GR_DECISION_TYPERow.dev_code.Equals("Accepted")
                             && !dRowDocument.Equals(rowOtherDocument)
                             && dateDocument.CompareTo(rowOtherDocument.ORDOC_DATE) < 0)
                         {
@@ -885,7 +885,7 @@ namespace PObjects.Forms
         {
             // Any status other than Project or Paused locks the form, the positions and the Excel
             // import.
-            if (!dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Project") && !dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Paused"))
+            if (dRowDocument.GR_DECISION_TYPERow != null && !dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Project") && !dRowDocument.GR_DECISION_TYPERow.dev_code.Equals("Paused"))
             {
                 GlobalFunc.CloseControl(this);
                 if (ucDocList != null)
