@@ -1,6 +1,6 @@
 // Typed tables, rows and relations of DataSet1 (the rest of the generated data set: DataSet1.Designer.cs
-// holds InitClass, DataSet1.2.Designer.cs two rows). Written by /work/tools/gen_dataset.py; only the members
-// that the program uses are generated.
+// holds InitClass, DataSet1.DocumentListRows.Designer.cs two rows). Only the members that the program uses
+// are generated.
 namespace PObjects
 {
     using System.Data;
