@@ -749,7 +749,7 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
                 sArr[0, 0] = "1.\tОбъекты недвижимости";
                 filter[0, 0] = "prt_dev_code in('land', 'building', 'construction', 'room', 'incompleted_construction')";
                 sArr[0, 1] = "1.1\tЗемельный участок";
-                filter[0, 1] = "prt_dev_code in('land')"; ;
+                filter[0, 1] = "prt_dev_code in('land')";
                 sArr[0, 2] = "1.2\tЗдания";
                 filter[0, 2] = "prt_dev_code in('building')";
                 sArr[0, 3] = "1.3\tСооружения";
@@ -980,7 +980,7 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
                 // two should agree.
                 decimal k = Common.Get_AmountValue(dl.Row[ColumnName_CPCST_AMOUNT_1], dl.Row[ColumnName_MSU_DEV_CODE]);
                 totalAmaount1 += k;
-                decimal g = Common.Get_AmountValue(dl.Row[ColumnName_CPCST_AMOUNT_2], dl.Row["msu2_dev_code"]); ;
+                decimal g = Common.Get_AmountValue(dl.Row[ColumnName_CPCST_AMOUNT_2], dl.Row["msu2_dev_code"]);
                 totalAmaount2 += g;
             }
 
@@ -1638,7 +1638,7 @@ WHERE s.CPSBJ_OKPO_CODE IN (select max(value) from settings where name = 'OKPOSu
             sArr[0, 0] = "1.\tОбъекты недвижимости";
             filter[0, 0] = "cpprt_id in(18,1,6,22,10)";
             sArr[0, 1] = "1.1\tЗемельный участок";
-            filter[0, 1] = "cpprt_id in(18)"; ;
+            filter[0, 1] = "cpprt_id in(18)";
             sArr[0, 2] = "1.2\tЗдания";
             filter[0, 2] = "cpprt_id in(1)";
             sArr[0, 3] = "1.3\tСооружения";

@@ -749,7 +749,7 @@ namespace PObjects.Forms
             {
                 int id = Convert.ToInt32(DBLookupComboBox_CPPRT.SelectedValue);
 
-                DataView dv = dm.CreateDataView(dm.tablePropertyType.TableName); ;
+                DataView dv = dm.CreateDataView(dm.tablePropertyType.TableName);
                 dv.Sort = dm.tablePropertyType.CPPRT_IDColumn.ColumnName;
                 DataRowView[] foundRows = dv.FindRows(id);
                 // Assumes the selected id exists in the type table. If it does not, foundRows is
