@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
 using PObjects.Actions;
+using PObjects.CommonClass;
 using PObjects.Reports;
 using Xunit;
 
@@ -20,7 +21,7 @@ namespace PObjects.Tests
 
         // The data sheet first, then MetaData (name, type, lookup sheet, caption, "not null" per column)
         // and the lookup sheet it names.
-        private void MakeFile(object secondAmount)
+        private void MakeFile(object secondAmount, string firstColumnRule = "not null")
         {
             using (var book = new XLWorkbook())
             {
@@ -35,7 +36,7 @@ namespace PObjects.Tests
                 data.Cell(3, 2).Value = "Земля";
                 data.Cell(3, 3).Value = secondAmount;
                 var meta = book.AddWorksheet("MetaData");
-                string[,] columns = { { "CPASO_NAME", "String", null, "Наименование", "not null" },
+                string[,] columns = { { "CPASO_NAME", "String", null, "Наименование", firstColumnRule },
                                       { "CPPRT_ID", "Выбор из списка", "CP_PROPERTY_TYPE", "Вид", null },
                                       { "CPCST_AMOUNT_1", "Decimal", null, "Стоимость", null } };
                 for (int c = 0; c < 3; c++)
@@ -70,6 +71,10 @@ namespace PObjects.Tests
             Assert.Equal(1, data.Rows[1]["CPPRT_ID"]);
             Assert.Equal("Стоимость", data.Columns["CPCST_AMOUNT_1"].Caption);
             Assert.NotNull(data.ParentRelations["data__CPPRT_ID"]);
+
+            // With no column required, the metadata's column A ends at its caption row
+            MakeFile(200, null);
+            Assert.True(new LoadFromEXCEL().Load(file));
         }
 
         [Fact]
@@ -178,9 +183,19 @@ namespace PObjects.Tests
                 asset["CPOST_ID"] = 1;
                 asset["CPCST_AMOUNT_1"] = 1000m;
                 asset["ORMSU_ID_AMOUNT_1"] = 1;
+                if (type == 1) // the residual cost in thousands of rubles, a unit of the registry's dictionary
+                {
+                    asset["CPCST_AMOUNT_2"] = 2m;
+                    asset["ORMSU_ID_AMOUNT_2"] = 2;
+                }
                 asset["IE_GUID"] = Guid.NewGuid();
                 dm.tableAssetsObject.AddCP_ASSETS_OBJECTRow(asset);
             }
+            DataSet1.OR_MESUREMENT_UNITRow thousands = dm.tableMesurementUnit.NewOR_MESUREMENT_UNITRow();
+            thousands["ORMSU_ID"] = 2;
+            thousands["dev_code"] = Constants.MSU_THOUSAND_RUBLES;
+            thousands["IE_GUID"] = Guid.NewGuid();
+            dm.tableMesurementUnit.Rows.Add(thousands);
             dm.UpdateDS();
             Directory.CreateDirectory(folder);
             string[] before = Directory.GetFiles(folder);
@@ -195,7 +210,7 @@ namespace PObjects.Tests
             Assert.Contains("______________ Иванов П. С.", text[0]);
             string total = text[1].Split('\n').Single(line => line.Contains("ИТОГО: "));
             Assert.Matches("^<tr><td colspan=\"2\"[^>]*>Количество объектов: </td><td>2</td><td colspan=\"5\"></td>"
-                + "<td[^>]*>ИТОГО: </td><td[^>]*>2000</td><td[^>]*>0</td></tr>$", total);
+                + "<td[^>]*>ИТОГО: </td><td[^>]*>2000</td><td[^>]*>2000</td></tr>$", total);
         }
     }
 }
