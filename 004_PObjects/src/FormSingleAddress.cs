@@ -256,26 +256,13 @@ namespace PObjects
 
         }
 
-        private static string EscapeLikeValue(string value)
-		{
-			string result = "";
-			foreach (char c in value)
-			{
-				if (c == '*' || c == '%' || c == '[' || c == ']')
-					result += "[" + c + "]";
-				else
-					result += c;
-			}
-			return result.Replace("'", "''");
-		}
-
         private void SearchAdres()
 		{
 			if (edtSearchString.Text.Length > 0)
 			{
 				// Single quotes are doubled so the text stays inside the RowFilter string literal.
 				// An empty search leaves the previous filter in place.
-				string search = EscapeLikeValue(edtSearchString.Text);
+				string search = GlobalFunc.EscapeLikeWildcards(edtSearchString.Text).Replace("'", "''");
 				dvSearchAdres.RowFilter = "CPINF_ID=0 and (ORADT_NAME like '%" + search.ToUpper() + "%' or ORADT_NAME like '%" + search.ToLower() + "%')";
 			}
 		}
@@ -307,7 +294,7 @@ namespace PObjects
 				{
 					Data = (NodeData)trwADT.SelectedNode.Tag;
 				}
-				string search = EscapeLikeValue(edtSearchStringStreet.Text);
+				string search = GlobalFunc.EscapeLikeWildcards(edtSearchStringStreet.Text).Replace("'", "''");
 				dvSearchStreet.RowFilter = "(ORSTR_NAME like '%" + search.ToUpper() + "%' or ORSTR_NAME like '%" + search.ToLower() + "%')";
 			}
 		}

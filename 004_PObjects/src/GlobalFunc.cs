@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PObjects.CommonClass;
 
@@ -265,6 +266,14 @@ namespace PObjects
                 control.Enabled = false;
             foreach (Control child in control.Controls)
                 CloseControl(child);
+        }
+
+        /// <summary>
+        /// Символы *, %, [ и ] значения берутся в скобки, чтобы шаблон LIKE в RowFilter искал их как есть.
+        /// </summary>
+        public static string EscapeLikeWildcards(string value)
+        {
+            return Regex.Replace(value, @"[*%\[\]]", "[$0]");
         }
 
         /// <summary>

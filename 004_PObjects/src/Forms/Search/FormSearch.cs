@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Globalization;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DynamicFilter;
 
@@ -79,9 +78,8 @@ namespace PObjects.Forms.Search
         {
             string[] op = (string[])cbOperation.SelectedItem;
             string literal = tbValue.Text;
-            // В шаблоне LIKE символы *, %, [ и ] берутся в скобки, чтобы искались как есть
             if (op[1].Contains("LIKE"))
-                literal = Regex.Replace(literal, @"[*%\[\]]", "[$0]");
+                literal = GlobalFunc.EscapeLikeWildcards(literal);
             if (op[1].Contains("{0}") && columnType != typeof(string))
             {
                 try
