@@ -1096,26 +1096,18 @@ namespace PObjects.Forms
                     if (loader.Load(dialog.FileName))
                     {
                         DataSet data = loader.getData();
-                        HashSet<DataRow> rowsBefore = new HashSet<DataRow>();
-                        foreach (DataRow row in dm.tableDocumentList.Rows)
-                        {
-                            rowsBefore.Add(row);
-                        }
+                        int countBefore = dm.tableDocumentList.Rows.Count;
                         try
                         {
                             AddDocListFromExcel(data.Tables["data"]);
                         }
                         catch (Exception ex)
                         {
-                            // Only the rows added from this file are removed; other pending
-                            // changes in the positions table are kept.
-                            foreach (DataRow row in new List<DataRow>(dm.tableDocumentList.Select(null, null, DataViewRowState.Added)))
-                            {
-                                if (!rowsBefore.Contains(row))
-                                {
-                                    row.RejectChanges();
-                                }
-                            }
+                            // Only the rows added from this file, which stand after the rows
+                            // there before, are removed; other pending changes in the positions
+                            // table are kept.
+                            while (dm.tableDocumentList.Rows.Count > countBefore)
+                                dm.tableDocumentList.Rows[countBefore].RejectChanges();
                             throw new Exception("Ошибка при добавлении данных из Excel в DataSet", ex);
                         }
                     }
