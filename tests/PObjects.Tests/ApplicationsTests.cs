@@ -88,6 +88,22 @@ namespace PObjects.Tests
         }
 
         [Fact]
+        public void PositionLoadedFromExcelWithACadastralValueIsInRubles()
+        {
+            using (FormDocument form = ShowNewExclusion(dm, "R-204"))
+            {
+                var data = new DataTable("data");
+                data.Columns.Add("CPASO_NAME");
+                data.Columns.Add("CPASO_CADASTRE_AMOUNT", typeof(decimal));
+                data.Rows.Add("Участок", 500m);
+                // "Загрузить из Excel": the file's rows, as LoadFromEXCEL gives them, added to the application
+                typeof(FormDocument).GetMethod("AddDocListFromExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { data });
+                DataSet1.OR_DOCUMENT_LISTRow position = dm.tableDocumentList.Single(p => p.CPASO_NAME == "Участок");
+                Assert.Equal(dm.tableMesurementUnit.FindByDevCode("Ruble").ORMSU_ID, position["ORMSU_AM_CADASTRE_ID"]);
+            }
+        }
+
+        [Fact]
         public void SubjectCardRulesRejectAWrongValueAndAcceptARightOne()
         {
             using (var form = new Form())

@@ -1064,7 +1064,7 @@ namespace PObjects.Forms
                 {
                     rowList.ORMSU_ID_AMOUNT_2 = unitRuble.ORMSU_ID;
                 }
-                if (!rowList.IsORMSU_AM_CADASTRE_IDNull())
+                if (!rowList.IsCPASO_CADASTRE_AMOUNTNull())
                 {
                     rowList.ORMSU_AM_CADASTRE_ID = unitRuble.ORMSU_ID;
                 }
