@@ -250,7 +250,7 @@ namespace PObjects
       int perc = -1;
 
       totRow = dm.getDataSet1().OR_DOCUMENT.Rows.Count;
-      foreach( DataRow dr in dm.getDataSet1().OR_DOCUMENT.Rows )
+      foreach( DataRow dr in dm.getDataSet1().OR_DOCUMENT.Select() )
       {
         dr.Delete();
         dr.EndEdit();
@@ -278,7 +278,7 @@ namespace PObjects
       perc = -1;
       totRow = dm.getDataSet1().CP_ASSETS_OBJECT.Rows.Count;
 
-      foreach( DataRow dr in dm.getDataSet1().CP_ASSETS_OBJECT.Rows )
+      foreach( DataRow dr in dm.getDataSet1().CP_ASSETS_OBJECT.Select() )
       {
         dr.Delete();
         dr.EndEdit();
