@@ -215,5 +215,34 @@ namespace PObjects.Tests
                 Assert.Equal(DBNull.Value, changed["CPCST_AMOUNT_1"]);
             }
         }
+
+        [Fact]
+        public void CompareOfObjectsWithOtherAddressesLeavesTheProgramsDataAsItIs()
+        {
+            DataSet1.CP_ASSETS_OBJECTRow moved = AddObject("Склад", "ул. Пушкина, 1");
+            DataSet1.CP_ASSETS_OBJECTRow unplaced = AddObject("Гараж", "ул. Пушкина, 2");
+            dm.UpdateDS();
+            string file = Path.Combine(Path.GetTempPath(), okpo + ".xml");
+            dm.WriteXML(file);
+            // since then the first is renamed and at another address, the second has none
+            DataSet1.OR_ADRESSRow other = dm.CreateAdress();
+            other["ADR_FULL_ADRESS"] = "ул. Баумана, 7";
+            dm.getDataSet1().OR_ADRESS.AddOR_ADRESSRow(other);
+            moved.CPASO_NAME = "Склад №1";
+            moved.OR_ADRESSRow = other;
+            unplaced["ORADR_ADRESS_ID"] = DBNull.Value;
+            dm.UpdateDS();
+
+            System.Data.DataSet dsComparison = dm.GetNewDataSet();
+            dsComparison.ReadXml(file);
+            File.Delete(file);
+            using (var form = new FormCompare(dsComparison))
+            {
+                form.Show();
+                Assert.Equal(2, form.changeDataSet.Tables[dm.tableAssetsObject.TableName].Select().Length);
+                Assert.Equal("ул. Баумана, 7", other["ADR_FULL_ADRESS"]);
+                Assert.False(dm.HasChangeDataSet());
+            }
+        }
     }
 }

@@ -247,22 +247,22 @@ namespace PObjects.blMergeData
 
         /// <summary>
         /// Writes every differing non-key column of the loaded address into the current address in
-        /// dm.getDataSet1(). Returns true only when nothing differed.
+        /// the copy dsCurrent. Returns true only when nothing differed.
         /// </summary>
         private bool MergeAdress(int ID_C, int ID_L, DataSet dsDataSet)
         {
             bool res = true;
             string str_current, str_new;
 
-            DataRow rowCur = dm.getDataSet1().Tables[tableAdress.TableName].Rows.Find(ID_C);
+            DataRow rowCur = dsCurrent.Tables[tableAdress.TableName].Rows.Find(ID_C);
             DataRow rowLoad = dsDataSet.Tables[tableAdress.TableName].Rows.Find(ID_L);
 
             string guid_cur = rowCur["IE_GUID"].ToString();
             string guid_load = rowLoad["IE_GUID"].ToString();
 
-            foreach (DataColumn column in dm.getDataSet1().Tables[tableAdress.TableName].Columns)
+            foreach (DataColumn column in dsCurrent.Tables[tableAdress.TableName].Columns)
             {
-                if (column.ColumnName != dm.getDataSet1().Tables[tableAdress.TableName].PrimaryKey[0].ColumnName)
+                if (column.ColumnName != dsCurrent.Tables[tableAdress.TableName].PrimaryKey[0].ColumnName)
                 {
                     str_current = rowCur[column.ColumnName].ToString();
                     str_new = rowLoad[column.ColumnName].ToString();
@@ -360,8 +360,12 @@ namespace PObjects.blMergeData
                                                 if (row1[column] != DBNull.Value) ID_C = Convert.ToInt32(row1[column]);
                                                 if (dvView[0][column.ColumnName] != DBNull.Value) ID_L = Convert.ToInt32(dvView[0][column.ColumnName]);
 
+                                                // An address on one side only: the object takes a
+                                                // copy of the loaded address, or none.
                                                 if (ID_C != ID_L)
-                                                    if (!MergeAdress(ID_C, ID_L, dsDataSet2)) row1.SetModified();
+                                                    if (ID_C == 0 || ID_L == 0)
+                                                        row1[column] = ID_L == 0 ? (object)DBNull.Value : AddAdress(dsDataSet1, dsDataSet2, ID_L);
+                                                    else if (!MergeAdress(ID_C, ID_L, dsDataSet2) && row1.RowState == DataRowState.Unchanged) row1.SetModified();
                                             }
                                             else
                                             {
@@ -549,18 +553,20 @@ namespace PObjects.blMergeData
                         // an entry in listResult.
                         if (column.ReadOnly == false)
                         {
-                            if (frm.listResult[column.ColumnName].value.Equals(""))
+                            // Keyed as GetList names its entries, as in btnCompareColumns_Click.
+                            string columnRead = dm.getListColumnInfo().ContainsKey(column.ColumnName) ? dm.getListColumnInfo()[column.ColumnName].displayNameColumn : column.ColumnName;
+                            if (frm.listResult[columnRead].value.Equals(""))
                             {
                                 arrDeleteRow[0][column] = DBNull.Value;
                             }
                             else
-                                if (frm.listResult[column.ColumnName].ID > 0)
+                                if (frm.listResult[columnRead].ID > 0)
                                 {
-                                    arrDeleteRow[0][column] = frm.listResult[column.ColumnName].ID;
+                                    arrDeleteRow[0][column] = frm.listResult[columnRead].ID;
                                 }
                                 else
                                 {
-                                    arrDeleteRow[0][column] = frm.listResult[column.ColumnName].value;
+                                    arrDeleteRow[0][column] = frm.listResult[columnRead].value;
                                 }
                         }
 
@@ -628,14 +634,15 @@ namespace PObjects.blMergeData
                     // filtered view.
                     rowFind.AcceptChanges();
 
-                    int id_adress = Convert.ToInt32(rowFind[tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName]);
+                    int? id_adress = rowFind.Field<int?>(tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName);
                     string filterAdress = string.Format("{0} = {1}", changeDataSet.Tables[tableAdress.TableName].PrimaryKey[0].ColumnName, id_adress);
 
                     DataRow rowFindAdress = rowFind.GetParentRow(dm.GetParentRelations(changeDataSet.Tables[tableAssetsObject.TableName], tableAssetsObject.ORADR_ADRESS_IDColumn.ColumnName));
 
                     // The address row is loaded first so the asset's ORADR_ADRESS_ID refers to a
-                    // row already present in the target table.
-                    dm.getDataSet1().Tables[tableAdress.TableName].LoadDataRow(rowFindAdress.ItemArray, false);
+                    // row already present in the target table. An object without an address has none.
+                    if (rowFindAdress != null)
+                        dm.getDataSet1().Tables[tableAdress.TableName].LoadDataRow(rowFindAdress.ItemArray, false);
                     dm.getDataSet1().Tables[tableAssetsObject.TableName].LoadDataRow(rowFind.ItemArray, false);
                 }
             }
@@ -768,10 +775,10 @@ namespace PObjects.blMergeData
             switch (rowView.Row.RowState)
             {
                 case DataRowState.Added:
-                    Convert.ToInt32(rowView.Row["ORADR_ADRESS_ID", DataRowVersion.Current]);
+                    rowView.Row.Field<int?>("ORADR_ADRESS_ID", DataRowVersion.Current);
                     break;
                 case DataRowState.Deleted:
-                    Convert.ToInt32(rowView.Row["ORADR_ADRESS_ID", DataRowVersion.Original]);
+                    rowView.Row.Field<int?>("ORADR_ADRESS_ID", DataRowVersion.Original);
                     break;
             }
 
