@@ -56,6 +56,9 @@ namespace PObjects
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A failed load is shown; the rows read before the error stay in the data set, unsaved.
+            if (e.Error != null)
+                ShowMessageDialog.ShowError("Ошибка при загрузке справочника: " + e.Error.Message, e.Error, System.Windows.Forms.MessageBoxButtons.OK);
             this.closeForm();
         }
 
@@ -172,6 +175,12 @@ namespace PObjects
                                             nodeTmp = root.SelectSingleNode("descendant::bk:" + dr.ParentTable.TableName + "[descendant::bk:" + dr.ParentColumns[0].ColumnName +
                                                 "='" + val + "' ]", nsmgr);
                                         }
+                                        // A parent absent from the file leaves the column empty, as in the package loader.
+                                        if (nodeTmp == null)
+                                        {
+                                            val = null;
+                                            break;
+                                        }
                                         if (root.NamespaceURI.Equals(""))
                                         {
                                             val = nodeTmp.SelectSingleNode(uniqueColumn).InnerText;
@@ -263,6 +272,12 @@ namespace PObjects
                                                     // The key is the file's: its parent row in the file gives the GUID, the GUID the row here
                                                     System.Data.DataView dv1 = new System.Data.DataView(dsData.Tables[dr1.ParentTable.TableName]);
                                                     dv1.RowFilter = dr1.ParentColumns[0].ColumnName + "='" + EscapeFilterValue(val) + "'";
+                                                    // A parent absent from the file leaves the column empty, as in the package loader.
+                                                    if (dv1.Count == 0)
+                                                    {
+                                                        val = null;
+                                                        break;
+                                                    }
                                                     val = dv1[0][uniqueColumn].ToString();
 
                                                     System.Data.DataView dvVal = dm.CreateDataView(dr1.ParentTable.TableName);

@@ -269,6 +269,11 @@ namespace PObjects
                                         else {
                                             xmlGUID = root.SelectSingleNode("descendant::bk:" + Rel.ParentTable.TableName + "[descendant::bk:" + Rel.ParentColumns[0].ColumnName + "='" + valueCol + "' ]", nsmgr);
                                         }
+                                        // A parent absent from the file leaves the column empty, as in the package loader.
+                                        if (xmlGUID == null) {
+                                            valueCol = null;
+                                            break;
+                                        }
                                         if (root.NamespaceURI.Equals("")) {
                                             valueCol = xmlGUID.SelectSingleNode(ie_gudColumn).InnerText;
                                         }

@@ -90,7 +90,10 @@ namespace PObjects.Tests
             File.WriteAllText(file, "<NewDataSet><OR_ATD><ORADT_ID>101</ORADT_ID><LOGICAL_DELETE>0</LOGICAL_DELETE>"
                 + "<ORADT_NAME>Казань</ORADT_NAME><CPINF_ID>0</CPINF_ID><IE_GUID>b1000000-0000-4000-8000-000000000103</IE_GUID></OR_ATD>"
                 + "<OR_STREET><ORSTR_ID>301</ORSTR_ID><ORADT_ID>101</ORADT_ID><ORSTR_NAME>ул. Баумана</ORSTR_NAME>"
-                + "<IE_GUID>d1000000-0000-4000-8000-000000000301</IE_GUID></OR_STREET></NewDataSet>");
+                + "<IE_GUID>d1000000-0000-4000-8000-000000000301</IE_GUID></OR_STREET>"
+                // a street whose unit is not in the file
+                + "<OR_STREET><ORSTR_ID>302</ORSTR_ID><ORADT_ID>999</ORADT_ID><ORSTR_NAME>ул. Новая</ORSTR_NAME>"
+                + "<IE_GUID>d1000000-0000-4000-8000-000000000302</IE_GUID></OR_STREET></NewDataSet>");
             using (var owner = new Form())
             {
                 owner.Show();
@@ -105,8 +108,9 @@ namespace PObjects.Tests
             dm.UpdateDS();
             dm.FillDataSet_1();
 
-            DataSet1.OR_STREETRow street = dm.tableStreet.Single();
-            Assert.Equal("ул. Баумана", street["ORSTR_NAME"]);
+            Assert.Equal(new[] { "ул. Баумана", "ул. Новая" }, dm.tableStreet.Select(r => (string)r["ORSTR_NAME"]).OrderBy(n => n));
+            Assert.Equal(DBNull.Value, dm.tableStreet.Single(r => (string)r["ORSTR_NAME"] == "ул. Новая")["ORADT_ID"]);
+            DataSet1.OR_STREETRow street = dm.tableStreet.Single(r => (string)r["ORSTR_NAME"] == "ул. Баумана");
             // Beside the units 1 and 2 of a new database
             DataSet1.OR_ATDRow atd = dm.tableAtd.Single(r => (int)r["ORADT_ID"] > 2);
             Assert.Equal("Казань", atd["ORADT_NAME"]);
