@@ -410,7 +410,8 @@ namespace PObjects
             msg.Attachments.Add(file);
 
             System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("mailhost.mail.example", 25);
-            client.Credentials = new System.Net.NetworkCredential("android_out@mail.example", "<password>");
+            // SMTP logs in with the POP3 user name and password from the settings.
+            client.Credentials = new System.Net.NetworkCredential(SettingProgram.Setting.POP3_USER, SettingProgram.Setting.POP3_PASSWORD);
             client.Send(msg);
             Console.Read();
         }
@@ -978,16 +979,16 @@ namespace PObjects
                     finally
                     {
                         Cursor.Current = Cursors.Default;
-                        if (ShowMessageDialog.ShowQuestion("База данных выгружена в папку " + fd.SelectedPath + "\r\nПерейти к папке?", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                        {
-                            System.Diagnostics.Process.Start(fd.SelectedPath);
-                        }
+                    }
+                    if (ShowMessageDialog.ShowQuestion("База данных выгружена в папку " + fd.SelectedPath + "\r\nПерейти к папке?", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        System.Diagnostics.Process.Start(fd.SelectedPath);
                     }
                 }
             }
             catch (Exception ex1)
             {
-                Logging.Logger.LogException(ex1.Message, ex1);
+                ShowMessageDialog.ShowError(ex1.Message, ex1, MessageBoxButtons.OK);
             }
 
         }
