@@ -197,14 +197,23 @@ namespace PObjects.Tests
         }
 
         [Fact]
-        public void CompareShowsAnObjectWhoseValueIsEmptyInTheFile()
+        public void CompareShowsHowTheFileDiffersAndLeavesTheProgramsDataAsItIs()
         {
             DataSet1.CP_ASSETS_OBJECTRow row = AddObject("Склад", "ул. Пушкина, 1");
             row["CPCST_AMOUNT_1"] = DBNull.Value;
+            DataSet1.CP_ASSETS_OBJECTRow moved = AddObject("Контора", "ул. Пушкина, 3");
+            DataSet1.CP_ASSETS_OBJECTRow unplaced = AddObject("Гараж", "ул. Пушкина, 2");
             dm.UpdateDS();
             string file = Path.Combine(Path.GetTempPath(), okpo + ".xml");
             dm.WriteXML(file);
             row.CPCST_AMOUNT_1 = 150m;
+            // since then one more is renamed and at another address, and one has none
+            DataSet1.OR_ADRESSRow other = dm.CreateAdress();
+            other["ADR_FULL_ADRESS"] = "ул. Баумана, 7";
+            dm.getDataSet1().OR_ADRESS.AddOR_ADRESSRow(other);
+            moved.CPASO_NAME = "Контора №1";
+            moved.OR_ADRESSRow = other;
+            unplaced["ORADR_ADRESS_ID"] = DBNull.Value;
             dm.UpdateDS();
 
             // Form1: the compare form over the file
@@ -214,36 +223,11 @@ namespace PObjects.Tests
             using (var form = new FormCompare(dsComparison))
             {
                 form.Show();
-                System.Data.DataRow changed = Assert.Single(form.changeDataSet.Tables[dm.tableAssetsObject.TableName].Select());
-                Assert.Equal(150m, changed["CPCST_AMOUNT_1", System.Data.DataRowVersion.Original]);
-                Assert.Equal(DBNull.Value, changed["CPCST_AMOUNT_1"]);
-            }
-        }
-
-        [Fact]
-        public void CompareOfObjectsWithOtherAddressesLeavesTheProgramsDataAsItIs()
-        {
-            DataSet1.CP_ASSETS_OBJECTRow moved = AddObject("Склад", "ул. Пушкина, 1");
-            DataSet1.CP_ASSETS_OBJECTRow unplaced = AddObject("Гараж", "ул. Пушкина, 2");
-            dm.UpdateDS();
-            string file = Path.Combine(Path.GetTempPath(), okpo + ".xml");
-            dm.WriteXML(file);
-            // since then the first is renamed and at another address, the second has none
-            DataSet1.OR_ADRESSRow other = dm.CreateAdress();
-            other["ADR_FULL_ADRESS"] = "ул. Баумана, 7";
-            dm.getDataSet1().OR_ADRESS.AddOR_ADRESSRow(other);
-            moved.CPASO_NAME = "Склад №1";
-            moved.OR_ADRESSRow = other;
-            unplaced["ORADR_ADRESS_ID"] = DBNull.Value;
-            dm.UpdateDS();
-
-            System.Data.DataSet dsComparison = dm.GetNewDataSet();
-            dsComparison.ReadXml(file);
-            File.Delete(file);
-            using (var form = new FormCompare(dsComparison))
-            {
-                form.Show();
-                Assert.Equal(2, form.changeDataSet.Tables[dm.tableAssetsObject.TableName].Select().Length);
+                System.Data.DataRow[] changed = form.changeDataSet.Tables[dm.tableAssetsObject.TableName].Select();
+                Assert.Equal(3, changed.Length);
+                System.Data.DataRow amount = changed.Single(r => (string)r["CPASO_NAME"] == "Склад");
+                Assert.Equal(150m, amount["CPCST_AMOUNT_1", System.Data.DataRowVersion.Original]);
+                Assert.Equal(DBNull.Value, amount["CPCST_AMOUNT_1"]);
                 Assert.Equal("ул. Баумана, 7", other["ADR_FULL_ADRESS"]);
                 Assert.False(dm.HasChangeDataSet());
             }
