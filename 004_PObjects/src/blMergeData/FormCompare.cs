@@ -546,6 +546,7 @@ namespace PObjects.blMergeData
                     arrDeleteRow[0].RejectChanges();
 
                     DataRow rowFind = dataTable.Rows.Find(frmSelectRow.ID2);
+                    Dictionary<string, InfoColumn> listColumnInfo = dm.getListColumnInfo();
 
                     foreach (DataColumn column in dataTable.Columns)
                     {
@@ -554,7 +555,7 @@ namespace PObjects.blMergeData
                         if (column.ReadOnly == false)
                         {
                             // Keyed as GetList names its entries, as in btnCompareColumns_Click.
-                            string columnRead = dm.getListColumnInfo().ContainsKey(column.ColumnName) ? dm.getListColumnInfo()[column.ColumnName].displayNameColumn : column.ColumnName;
+                            string columnRead = listColumnInfo.ContainsKey(column.ColumnName) ? listColumnInfo[column.ColumnName].displayNameColumn : column.ColumnName;
                             if (frm.listResult[columnRead].value.Equals(""))
                             {
                                 arrDeleteRow[0][column] = DBNull.Value;
